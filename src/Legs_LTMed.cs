@@ -1,0 +1,161 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Same patrol, aim and death logic as Legs_LT, with statics read by Legs_LTMedShoot. The statics
+/// are per class, so they are not shared with the other walker types.
+/// </summary>
+public class Legs_LTMed : MonoBehaviour {
+	
+	public GameObject point1;
+	public GameObject point2;
+	public GameObject point3;
+
+	public float distance3; 
+
+	public static Animator anim;
+	public static float distance4;
+	public GameObject player;
+	public float distance1;
+	public float distance2;
+	public float firstshoot ;
+
+
+	public static bool isfiring;
+
+	public float speed;
+	public float runspeed;
+
+	public int movepoint;
+
+	public bool togglegamescore;
+	public GameObject scorer;
+
+	// Use this for initialization
+	void Start () {
+
+		// Found by scene name; if nothing matches, Update falls back to the first object tagged
+		// Enemy.
+		player = GameObject.Find("Med_Shield_Upgrade");
+		firstshoot = 0;
+
+		anim = gameObject.GetComponent<Animator>();
+
+		movepoint = 1;
+
+
+		speed = 3f;
+		togglegamescore = true;
+		isfiring = false;
+
+		runspeed = 8.00f;
+
+	}
+
+	// Update is called once per frame
+	void Update () {
+		if (player == null) {
+			player = GameObject.FindGameObjectWithTag("Enemy");
+		}
+		distance1 = Vector3.Distance (transform.position, point1.transform.position);
+		distance2 = Vector3.Distance (transform.position, point2.transform.position);
+		distance3 = Vector3.Distance (transform.position, point3.transform.position);
+		// Throws if player is still null after the tag lookup.
+		distance4 = Vector3.Distance (transform.position, player.transform.position);
+
+		// Arrival radius is 6 units. Points checked later in this order win when more than one is
+		// within range.
+		if (distance1 < 6 ) {
+			movepoint = 2;
+		}
+
+		if (distance2 < 6) {
+			movepoint = 3;
+		}
+
+		if (distance3 < 6) {
+			movepoint = 1;
+		}
+		// At 70 or less the walker stops and faces player instead, and isfiring becomes true for
+		// the paired turret.
+		if (firstshoot == 0 && distance4 > 70) {
+			isfiring = false;
+			if (movepoint == 1) {
+
+				anim.SetBool ("IsWalking", true);
+				anim.SetBool ("Isdead", false);
+				anim.SetBool ("Isidle", false);
+				anim.SetBool ("IsWalkBack", false);
+
+
+				transform.position = Vector3.MoveTowards (transform.position, point1.transform.position, speed * Time.deltaTime);
+
+				transform.LookAt (point1.transform.position);
+
+			}
+
+			if (movepoint == 2) {
+				anim.SetBool ("IsWalking", true);
+				anim.SetBool ("Isdead", false);
+				anim.SetBool ("Isidle", false);
+				anim.SetBool ("IsWalkBack", false);
+
+				transform.position = Vector3.MoveTowards (transform.position, point2.transform.position, speed * Time.deltaTime);
+
+				transform.LookAt (point2.transform.position);
+
+			}
+
+			if (movepoint == 3) {
+				anim.SetBool ("IsWalking", true);
+				anim.SetBool ("Isdead", false);
+				anim.SetBool ("Isidle", false);
+				anim.SetBool ("IsWalkBack", false);
+
+				transform.position = Vector3.MoveTowards (transform.position, point3.transform.position, speed * Time.deltaTime);
+
+				transform.LookAt (point3.transform.position);
+			}
+
+		}
+
+		if (firstshoot == 0 && distance4 <= 70) {
+			isfiring = true;
+			transform.LookAt(player.transform.position);
+			anim.SetBool ("IsWalking", false);
+			anim.SetBool ("Isdead", false);
+			anim.SetBool ("Isidle", true);
+			anim.SetBool ("IsWalkBack", false);
+
+
+		}
+		// Setting firstshoot to 1 or more from outside ends patrol and firing; the object is
+		// removed 1.5 seconds later.
+		if (firstshoot >= 1) {
+			isfiring = false;
+
+			anim.SetBool ("IsWalking", false);
+			anim.SetBool ("Isdead", true);
+			anim.SetBool ("Isidle", false);
+			anim.SetBool ("IsWalkBack", false);
+
+			Destroy (gameObject, 1.5f);
+
+
+			// Guarded by togglegamescore so this runs on the first dying frame only, even though
+			// this branch repeats.
+			if (togglegamescore) {
+				Debug.Log ("Score is increased");
+				score scorescript = scorer.GetComponent<score> ();
+				scorescript.GameScore = scorescript.GameScore;
+
+				score countscript = scorer.GetComponent<score> ();
+				countscript.count = countscript.count;
+				togglegamescore = false;
+
+			}
+		}
+
+
+	}
+}

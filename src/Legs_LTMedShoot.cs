@@ -1,0 +1,106 @@
+using UnityEngine;
+
+/// <summary>
+/// Turret paired with Legs_LTMed, reading its static isfiring and distance4, so all Legs_LTMed
+/// walkers drive every such turret.
+/// </summary>
+public class Legs_LTMedShoot : MonoBehaviour {
+
+	public float speed;
+
+	public GameObject Muzzle;
+	public Rigidbody bullet;
+	public GameObject player;
+
+	public GameObject point;
+
+	public float  timer;
+
+	public Transform target;
+
+	// Use this for initialization
+	void Start () {
+		// The first shot comes after 4 seconds of in-band time, then at most one shot per second.
+		timer = 4.00f;
+		speed = 105;
+
+	}
+
+	// Update is called once per frame
+	void Update () {
+
+		if (Legs_LTMed.isfiring) {
+			// Unreachable while firing because isfiring needs distance4 at 70 or less.
+			if (Legs_LTMed.distance4 > 70 && Legs_LTMed.distance4 <= 85) {
+				speed = 275;
+				// The timer pauses whenever no band matches.
+				timer -= Time.deltaTime;
+				if (timer <= 0f) {
+
+					Rigidbody bullet1 = Instantiate (bullet, point.transform.position, transform.rotation) as Rigidbody;
+					// Projectile leaves along local +Z at the band speed, e.g. 225 units per
+					// second at a distance of 30.
+					bullet1.velocity = transform.TransformDirection (new Vector3 (0, 0, speed));
+					Instantiate (Muzzle, point.transform.position, transform.rotation);
+					timer = 1.00f;
+				}
+			}
+			if (Legs_LTMed.distance4 > 60 && Legs_LTMed.distance4 <= 70 && Legs_LTMed.isfiring) {
+				speed = 255;
+				timer -= Time.deltaTime;
+				if (timer <= 0f) {
+
+					Rigidbody bullet2 = Instantiate (bullet, point.transform.position, transform.rotation) as Rigidbody;
+					bullet2.velocity = transform.TransformDirection (new Vector3 (0, 0, speed));
+					Instantiate (Muzzle, point.transform.position, transform.rotation);
+					timer = 1.00f;
+				}
+
+			}
+
+			// The 40 to 60 band includes both ends; the neighbouring bands exclude 40 and 60, so
+			// exactly one band applies.
+			if (Legs_LTMed.distance4 >= 40 && Legs_LTMed.distance4 <= 60 && Legs_LTMed.isfiring) {
+				speed = 248;
+				timer -= Time.deltaTime;
+				if (timer <= 0f) {
+
+					Rigidbody bullet3 = Instantiate (bullet, point.transform.position, transform.rotation) as Rigidbody;
+					bullet3.velocity = transform.TransformDirection (new Vector3 (0, 0, speed));
+					Instantiate (Muzzle, point.transform.position, transform.rotation);
+					timer = 1.00f;
+				}
+
+			}
+
+			if (Legs_LTMed.distance4 > 25 && Legs_LTMed.distance4 < 40 && Legs_LTMed.isfiring) {
+				speed = 225;
+				timer -= Time.deltaTime;
+				if (timer <= 0f) {
+
+					Rigidbody bullet4 = Instantiate (bullet, point.transform.position, transform.rotation) as Rigidbody;
+					bullet4.velocity = transform.TransformDirection (new Vector3 (0, 0, speed));
+					Instantiate (Muzzle, point.transform.position, transform.rotation);
+					timer = 1.00f;
+				}
+
+			}
+			// Distance 0 is in no band, so nothing fires there.
+			if (Legs_LTMed.distance4 > 0 && Legs_LTMed.distance4 <= 25 && Legs_LTMed.isfiring) {
+				speed = 210;
+				timer -= Time.deltaTime;
+				if (timer <= 0f) {
+
+					Rigidbody bullet5 = Instantiate (bullet, point.transform.position, transform.rotation) as Rigidbody;
+					bullet5.velocity = transform.TransformDirection (new Vector3 (0, 0, speed));
+					Instantiate (Muzzle, point.transform.position, transform.rotation);
+					timer = 1.00f;
+				}
+
+			}
+		}
+	}
+
+
+
+}

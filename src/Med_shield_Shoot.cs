@@ -1,0 +1,106 @@
+using UnityEngine;
+
+/// <summary>
+/// Fires only while Med_shield_Behaviour.isfiring is set, with bullet speed and reload time chosen
+/// by distance4 band; outside 0 to 85 it never fires.
+/// </summary>
+public class Med_shield_Shoot : MonoBehaviour 
+{
+
+	public float speed;
+	public GameObject Muzzle;
+	public Rigidbody bullet;
+	public GameObject player;
+	public GameObject point;
+	public float timer;
+	public Transform target;
+
+	void Start () 
+	{
+		// Four seconds before the first shot; timer keeps counting down across bands, so a band
+		// change does not reset the delay.
+		timer = 4f;
+		speed = 105f;
+	}
+	
+	// Update is called once per frame
+	void Update () 
+	{
+			// Bands share edges: at exactly 60 both the 60-70 and 40-60 checks fail or pass
+			// separately, 40 belongs only to the lower-middle band.
+			if(Med_shield_Behaviour.isfiring && Med_shield_Behaviour.distance4 > 70f && Med_shield_Behaviour.distance4 <= 85f)
+			{
+				speed = 275f;
+				// Timer only drains while in a band, so leaving range pauses the reload.
+				timer -= Time.deltaTime;
+				if(timer <= 0f)
+				{
+					Rigidbody clone;
+					clone = Instantiate(bullet,point.transform.position,transform.rotation) as Rigidbody;
+					// Local +Z scaled by speed, e.g. 275 units per second straight out along this
+					// object's forward.
+					clone.velocity = transform.TransformDirection(new Vector3(0,0,speed));
+					Instantiate(Muzzle,point.transform.position,transform.rotation);
+					timer = 1.1f;
+				}
+			}
+
+		if(Med_shield_Behaviour.distance4 > 60f && Med_shield_Behaviour.distance4 <= 70f && Med_shield_Behaviour.isfiring)
+		{
+			speed = 255f;
+			timer -= Time.deltaTime;
+			if(timer <= 0f)
+			{
+				Rigidbody clone;
+				clone = Instantiate(bullet,point.transform.position,transform.rotation) as Rigidbody;
+				clone.velocity = transform.TransformDirection(new Vector3(0,0,speed));
+				Instantiate(Muzzle,point.transform.position,transform.rotation);
+				timer = 1.2f;
+			}
+		}
+
+		if(Med_shield_Behaviour.distance4 >= 40f && Med_shield_Behaviour.distance4 <= 60f && Med_shield_Behaviour.isfiring)
+		{
+			speed = 248f;
+			timer -= Time.deltaTime;
+			if(timer <= 0f)
+			{
+				Rigidbody clone;
+				clone = Instantiate(bullet,point.transform.position,transform.rotation) as Rigidbody;
+				clone.velocity = transform.TransformDirection(new Vector3(0,0,speed));
+				Instantiate(Muzzle,point.transform.position,transform.rotation);
+				timer = 1.1f;
+			}
+		}
+
+		if(Med_shield_Behaviour.distance4 > 25f && Med_shield_Behaviour.distance4 < 40f && Med_shield_Behaviour.isfiring)
+		{
+			speed = 225f;
+			timer -= Time.deltaTime;
+			if(timer <= 0f)
+			{
+				Rigidbody clone;
+				clone = Instantiate(bullet,point.transform.position,transform.rotation) as Rigidbody;
+				clone.velocity = transform.TransformDirection(new Vector3(0,0,speed));
+				Instantiate(Muzzle,point.transform.position,transform.rotation);
+				timer = 1.1f;
+			}
+		}
+
+		// distance4 of zero or less never fires.
+		if(Med_shield_Behaviour.distance4 > 0 && Med_shield_Behaviour.distance4 <= 25f && Med_shield_Behaviour.isfiring)
+		{
+			speed = 210f;
+			timer -= Time.deltaTime;
+			if(timer <= 0f)
+			{
+				Rigidbody clone;
+				clone = Instantiate(bullet,point.transform.position,transform.rotation) as Rigidbody;
+				clone.velocity = transform.TransformDirection(new Vector3(0,0,speed));
+				Instantiate(Muzzle,point.transform.position,transform.rotation);
+				timer = 1f;
+			}
+		}
+
+	}
+}
