@@ -118,7 +118,7 @@ public static class Program
 			case "gui":
 				foreach (Engine.Control c in Engine.Drawn)
 				{
-					Console.WriteLine(string.Format(Invariant, "{0} \"{1}\" {2:0.##},{3:0.##} {4:0.##}x{5:0.##}", c.kind, c.text, c.rect.x, c.rect.y, c.rect.width, c.rect.height));
+					Console.WriteLine(string.Format(Invariant, "{0} \"{1}\" {2:0.##},{3:0.##} {4:0.##}x{5:0.##}", c.kind, c.text.Replace("\n", "\\n"), c.rect.x, c.rect.y, c.rect.width, c.rect.height));
 				}
 				break;
 			case "list":
@@ -199,6 +199,7 @@ public static class Program
 			}
 			FieldInfo[] fields = type.GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static | BindingFlags.DeclaredOnly);
 			string text = fields.Length > 0 ? string.Join(" ", fields.Select(f => f.Name + "=" + Text(f.GetValue(part)))) : part.ToString();
+			text = text == part.name ? "" : text;
 			Behaviour behaviour = part as Behaviour;
 			Console.WriteLine("  " + type.Name + (behaviour != null && !behaviour.enabled ? " (off)" : "") + ": " + text);
 		}

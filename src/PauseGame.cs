@@ -115,9 +115,9 @@ public class PauseGame : MonoBehaviour {
 		if (this.ispaused) {
 			
 
-				// Scene 1 is not in this list, so the pause panel and its Resume button are never
-				// drawn there, though scene 1 does have a Restart button below.
-				if(Application.loadedLevel == 0 || Application.loadedLevel == 2 || Application.loadedLevel == 3 ||Application.loadedLevel == 4 || Application.loadedLevel == 5 ||Application.loadedLevel == 6 || Application.loadedLevel == 7 || Application.loadedLevel == 8
+				// Every scene that has this overlay, the menu and levels 1 to 21, draws the pause
+				// panel with its Resume, Restart and Menu buttons.
+				if(Application.loadedLevel == 0 || Application.loadedLevel == 1 || Application.loadedLevel == 2 || Application.loadedLevel == 3 ||Application.loadedLevel == 4 || Application.loadedLevel == 5 ||Application.loadedLevel == 6 || Application.loadedLevel == 7 || Application.loadedLevel == 8
 				   ||Application.loadedLevel == 9 || Application.loadedLevel == 10 ||Application.loadedLevel == 11 || Application.loadedLevel == 12 || Application.loadedLevel == 13 ||Application.loadedLevel == 14 || Application.loadedLevel == 15 || Application.loadedLevel == 16
 				   ||Application.loadedLevel == 17 || Application.loadedLevel == 18 ||Application.loadedLevel == 19 || Application.loadedLevel == 20|| Application.loadedLevel == 21)
 				{
