@@ -73,6 +73,11 @@ public class MainManu1 : MonoBehaviour {
 		Time.timeScale = 1;
 		gameObject.GetComponent<GoogleMobileAdsDemoScript>().ShowBanner();
 		gameObject.GetComponent<GoogleMobileAdsDemoScript>().ShowInterstitial();
+		// After Play the countdown runs here, once a frame.
+		if (mainss == true)
+		{
+			timers -= Time.deltaTime;
+		}
 	
 		if(Input.GetKeyDown(KeyCode.Escape))
 		{
@@ -124,9 +129,6 @@ public class MainManu1 : MonoBehaviour {
 			if (mainss == true)
 			{
 				GUI.Box (nobackR, string.Empty, nonback);
-				// OnGUI can run several times per frame, so this may subtract deltaTime more than
-				// once per frame.
-				timers -= Time.deltaTime;
 			}
 			
 			if(mainss == false)

@@ -163,7 +163,7 @@ public class PauseGame : MonoBehaviour {
 						// LoadLevel takes effect at the end of the frame, so the lines below still
 						// act on objects in the old scene, and the reloaded scene starts again
 						// from Start.
-						Application.LoadLevel(1);
+						Application.LoadLevel(Application.loadedLevel);
 						ispaused = false;
 						GameObject.Find("Score").gameObject.GetComponent<score>().enabled = true;
 						GameObject.Find("PictureHit").GetComponent<PictureHit>().enabled = true;
