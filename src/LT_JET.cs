@@ -11,16 +11,16 @@ public class LT_JET : MonoBehaviour
     public GameObject point2;
     public GameObject point3;
     public float distance3;
-    public static Animator anim;
+    public Animator anim;
     /// <summary>
-    /// distance4 and isfiring are static. All LT_JET instances share them, and LT_JETShoot reads
-    /// whatever the last instance to run wrote.
+    /// distance4 and isfiring belong to this unit, and the LT_JETShoot turret on it (or under it)
+    /// reads them.
     /// </summary>
-    public static float distance4;
+    public float distance4;
     public GameObject player;
     public float distance1, distance2;
     public float firstshoot;
-    public static bool isfiring = false;
+    public bool isfiring = false;
     public float speed, runspeed;
     public int movepoint;
     public bool togglegamescore;

@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Fires only while LT_JET.isfiring is set, and picks bullet speed from the band LT_JET.distance4
-/// falls in.
+/// Fires only while its LT_JET's isfiring is set, and picks bullet speed from the band that unit's
+/// distance4 falls in.
 /// </summary>
 public class LT_JETShoot : MonoBehaviour
 {
@@ -17,6 +17,7 @@ public class LT_JETShoot : MonoBehaviour
     public float timer;
 
     public Transform target;
+    LT_JET unit;
 
     // Start is called before the first frame update
     void Start()
@@ -25,6 +26,7 @@ public class LT_JETShoot : MonoBehaviour
     	timer = 4f;
         // Each band overwrites this before shooting, so 105 never reaches a bullet.
         speed = 105f;
+        unit = GetComponentInParent<LT_JET>();
     }
 
     // Update is called once per frame
@@ -37,7 +39,7 @@ public class LT_JETShoot : MonoBehaviour
 
             // Bands are (70,85] at 275, (60,70] at 255, [40,60] at 248, (25,40) at 225 and (0,25]
             // at 210. They don't overlap, so at most one shot fires per frame.
-            if (LT_JET.isfiring == true && LT_JET.distance4 > 70f && LT_JET.distance4 <= 85f)
+            if (unit.isfiring == true && unit.distance4 > 70f && unit.distance4 <= 85f)
             {
                 speed = 275f;
                 // Outside every band the timer keeps its value, so an interrupted countdown
@@ -70,7 +72,7 @@ public class LT_JETShoot : MonoBehaviour
             }
 
 
-            if (LT_JET.distance4 > 60f && LT_JET.distance4 <= 70f && LT_JET.isfiring)
+            if (unit.distance4 > 60f && unit.distance4 <= 70f && unit.isfiring)
             {
                 speed = 255f;
                 timer -= Time.deltaTime;
@@ -97,7 +99,7 @@ public class LT_JETShoot : MonoBehaviour
 
             }
 
-            if (LT_JET.distance4 >= 40f && LT_JET.distance4 <= 60f && LT_JET.isfiring)
+            if (unit.distance4 >= 40f && unit.distance4 <= 60f && unit.isfiring)
             {
                 speed = 248f;
                 timer -= Time.deltaTime;
@@ -124,7 +126,7 @@ public class LT_JETShoot : MonoBehaviour
 
             }
 
-             if (LT_JET.distance4 > 25f && LT_JET.distance4 < 40f && LT_JET.isfiring)
+             if (unit.distance4 > 25f && unit.distance4 < 40f && unit.isfiring)
             {
                 speed = 225f;
                 timer -= Time.deltaTime;
@@ -150,7 +152,7 @@ public class LT_JETShoot : MonoBehaviour
             }
 
              // At exactly 0 units no band matches and nothing fires.
-             if (LT_JET.distance4 > 0f && LT_JET.distance4 <= 25f && LT_JET.isfiring)
+             if (unit.distance4 > 0f && unit.distance4 <= 25f && unit.isfiring)
             {
                 speed = 210f;
                 timer -= Time.deltaTime;

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Uses the same banded firing as LT_JETShoot, driven by the static isfiring and distance4 of
+/// Uses the same banded firing as LT_JETShoot, driven by the isfiring and distance4 of its
 /// Legs2_letMed_behaviour.
 /// </summary>
 public class Legs2_letMed_Shoot : MonoBehaviour
@@ -16,6 +16,7 @@ public class Legs2_letMed_Shoot : MonoBehaviour
     public float timer;
 
     public Transform target;
+    Legs2_letMed_behaviour unit;
 
     // Start is called before the first frame update
     void Start()
@@ -24,6 +25,7 @@ public class Legs2_letMed_Shoot : MonoBehaviour
     	timer = 4f;
         // Each band replaces this before a shot, so 105 never reaches a bullet.
         speed = 105f;
+        unit = GetComponentInParent<Legs2_letMed_behaviour>();
     }
 
     // Update is called once per frame
@@ -36,7 +38,7 @@ public class Legs2_letMed_Shoot : MonoBehaviour
 
             // Speeds are 275 at (70,85], 255 at (60,70], 248 at [40,60], 225 at (25,40) and 210 at
             // (0,25], and the bands don't overlap.
-            if (Legs2_letMed_behaviour.isfiring == true && Legs2_letMed_behaviour.distance4 > 70f && Legs2_letMed_behaviour.distance4 <= 85f)
+            if (unit.isfiring == true && unit.distance4 > 70f && unit.distance4 <= 85f)
             {
                 speed = 275f;
                 timer -= Time.deltaTime;
@@ -65,7 +67,7 @@ public class Legs2_letMed_Shoot : MonoBehaviour
             }
 
 
-            if (Legs2_letMed_behaviour.distance4 > 60f && Legs2_letMed_behaviour.distance4 <= 70f && Legs2_letMed_behaviour.isfiring)
+            if (unit.distance4 > 60f && unit.distance4 <= 70f && unit.isfiring)
             {
                 speed = 255f;
                 // Only the matching band counts down, and the leftover time carries across bands.
@@ -96,7 +98,7 @@ public class Legs2_letMed_Shoot : MonoBehaviour
 
             }
 
-            if (Legs2_letMed_behaviour.distance4 >= 40f && Legs2_letMed_behaviour.distance4 <= 60f && Legs2_letMed_behaviour.isfiring)
+            if (unit.distance4 >= 40f && unit.distance4 <= 60f && unit.isfiring)
             {
                 speed = 248f;
                 timer -= Time.deltaTime;
@@ -123,7 +125,7 @@ public class Legs2_letMed_Shoot : MonoBehaviour
 
             }
 
-             if (Legs2_letMed_behaviour.distance4 > 25f && Legs2_letMed_behaviour.distance4 < 40f && Legs2_letMed_behaviour.isfiring)
+             if (unit.distance4 > 25f && unit.distance4 < 40f && unit.isfiring)
             {
                 speed = 225f;
                 timer -= Time.deltaTime;
@@ -148,7 +150,7 @@ public class Legs2_letMed_Shoot : MonoBehaviour
 
             }
 
-             if (Legs2_letMed_behaviour.distance4 > 0f && Legs2_letMed_behaviour.distance4 <= 25f && Legs2_letMed_behaviour.isfiring)
+             if (unit.distance4 > 0f && unit.distance4 <= 25f && unit.isfiring)
             {
                 speed = 210f;
                 timer -= Time.deltaTime;

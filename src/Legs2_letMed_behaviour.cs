@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Runs the same patrol and face logic as LT_JET, but its statics are separate and feed
+/// Runs the same patrol and face logic as LT_JET, and its isfiring and distance4 feed its
 /// Legs2_letMed_Shoot.
 /// </summary>
 public class Legs2_letMed_behaviour : MonoBehaviour
@@ -11,16 +11,16 @@ public class Legs2_letMed_behaviour : MonoBehaviour
     public GameObject point2;
     public GameObject point3;
     public float distance3;
-    public static Animator anim;
+    public Animator anim;
     /// <summary>
-    /// distance4 and isfiring are static. Every instance writes them each frame, and the last
-    /// writer decides what the shooter sees.
+    /// distance4 and isfiring are this unit's own. It writes them each frame for its own
+    /// shooter.
     /// </summary>
-    public static float distance4;
+    public float distance4;
     public GameObject player;
     public float distance1, distance2;
     public float firstshoot;
-    public static bool isfiring = false;
+    public bool isfiring = false;
     public float speed, runspeed;
     public int movepoint;
     public bool togglegamescore;
@@ -60,7 +60,7 @@ public class Legs2_letMed_behaviour : MonoBehaviour
         distance1 = Vector3.Distance(transform.position, point1.transform.position);
         distance2 = Vector3.Distance(transform.position, point2.transform.position);
         distance3 = Vector3.Distance(transform.position, point3.transform.position);
-        distance4 = Vector3.Distance(transform.position, player.transform.position);
+        distance4 = player == null ? float.PositiveInfinity : Vector3.Distance(transform.position, player.transform.position);
 
         // The arrival radius is 6 units. The checks run point1, point2, point3, so the last close
         // waypoint decides movepoint.
@@ -140,10 +140,9 @@ public class Legs2_letMed_behaviour : MonoBehaviour
             if (togglegamescore == true)
             {
                 Debug.Log("Score is increased");
-                // Adds zero to both, so this unit's death leaves score and count unchanged, and
-                // togglegamescore still limits it to one pass.
-                scorer.GetComponent<score>().GameScore += 0;
-                scorer.GetComponent<score>().count += 0;
+                // Adds 100 and one kill, and togglegamescore limits it to one pass.
+                scorer.GetComponent<score>().GameScore += 100;
+                scorer.GetComponent<score>().count += 1;
                 togglegamescore = false;
             }
         }

@@ -2,8 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Fires along this object's forward axis while the paired Legs_Lt10 reports isfiring, with
-/// projectile speed chosen by its static distance4. Those fields are static, so every Legs_Lt10 in
-/// the scene writes the same values and the last one updated wins.
+/// projectile speed chosen by its distance4. Each Legs_Lt10 drives only its own turret.
 /// </summary>
 public class Legs_10Shoot : MonoBehaviour {
 
@@ -18,6 +17,7 @@ public class Legs_10Shoot : MonoBehaviour {
 	public float  timer;
 
 	public Transform target;
+	Legs_Lt10 unit;
 
 	// Use this for initialization
 	void Start () {
@@ -25,16 +25,17 @@ public class Legs_10Shoot : MonoBehaviour {
 		// second.
 		timer = 4.00f;
 		speed = 105;
+		unit = GetComponentInParent<Legs_Lt10> ();
 
 	}
 
 	// Update is called once per frame
 	void Update () {
 
-		if (Legs_Lt10.isfiring) {
+		if (unit.isfiring) {
 			// This band only runs when isfiring is true, and isfiring is set only at distance 70
 			// or less, so the 70 to 85 band does not fire here.
-			if (Legs_Lt10.distance4 > 70 && Legs_Lt10.distance4 <= 85) {
+			if (unit.distance4 > 70 && unit.distance4 <= 85) {
 				speed = 275;
 				// The countdown runs only while distance4 is inside a band, so time spent out of
 				// every band does not count toward the next shot.
@@ -49,7 +50,7 @@ public class Legs_10Shoot : MonoBehaviour {
 					timer = 1.00f;
 				}
 			}
-			if (Legs_Lt10.distance4 > 60 && Legs_Lt10.distance4 <= 70 && Legs_Lt10.isfiring) {
+			if (unit.distance4 > 60 && unit.distance4 <= 70 && unit.isfiring) {
 				speed = 255;
 				timer -= Time.deltaTime;
 				if (timer <= 0f) {
@@ -64,7 +65,7 @@ public class Legs_10Shoot : MonoBehaviour {
 
 			// The bands meet at 40 and 60 with no overlap, so each frame at most one band reduces
 			// the timer.
-			if (Legs_Lt10.distance4 >= 40 && Legs_Lt10.distance4 <= 60 && Legs_Lt10.isfiring) {
+			if (unit.distance4 >= 40 && unit.distance4 <= 60 && unit.isfiring) {
 				speed = 248;
 				timer -= Time.deltaTime;
 				if (timer <= 0f) {
@@ -77,7 +78,7 @@ public class Legs_10Shoot : MonoBehaviour {
 
 			}
 
-			if (Legs_Lt10.distance4 > 25 && Legs_Lt10.distance4 < 40 && Legs_Lt10.isfiring) {
+			if (unit.distance4 > 25 && unit.distance4 < 40 && unit.isfiring) {
 				speed = 225;
 				timer -= Time.deltaTime;
 				if (timer <= 0f) {
@@ -90,7 +91,7 @@ public class Legs_10Shoot : MonoBehaviour {
 
 			}
 			// A distance of exactly 0 matches no band and nothing fires.
-			if (Legs_Lt10.distance4 > 0 && Legs_Lt10.distance4 <= 25 && Legs_Lt10.isfiring) {
+			if (unit.distance4 > 0 && unit.distance4 <= 25 && unit.isfiring) {
 				speed = 210;
 				timer -= Time.deltaTime;
 				if (timer <= 0f) {

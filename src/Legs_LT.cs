@@ -3,8 +3,8 @@ using UnityEngine.UI;
 
 /// <summary>
 /// Walks point1, point2, point3 in a loop, stops to face player when within 70 units, and plays
-/// death once firstshoot reaches 1 or more. anim, distance4 and isfiring are static, so every
-/// instance shares them with the Legs_LTShoot turret.
+/// death once firstshoot reaches 1 or more. anim, distance4 and isfiring are this unit's own,
+/// and its Legs_LTShoot turret reads them.
 /// </summary>
 public class Legs_LT : MonoBehaviour {
 	
@@ -14,15 +14,15 @@ public class Legs_LT : MonoBehaviour {
 
 	public float distance3; 
 
-	public static Animator anim;
-	public static float distance4;
+	public Animator anim;
+	public float distance4;
 	public GameObject player;
 	public float distance1;
 	public float distance2;
 	public float firstshoot ;
 
 
-	public static bool isfiring;
+	public bool isfiring;
 
 	public float speed;
 	public float runspeed;
@@ -62,8 +62,8 @@ public class Legs_LT : MonoBehaviour {
 		distance1 = Vector3.Distance (transform.position, point1.transform.position);
 		distance2 = Vector3.Distance (transform.position, point2.transform.position);
 		distance3 = Vector3.Distance (transform.position, point3.transform.position);
-		// player must be non-null by now, otherwise this line throws every frame.
-		distance4 = Vector3.Distance (transform.position, player.transform.position);
+		// With no target left, the distance counts as out of range, so the unit patrols.
+		distance4 = player == null ? float.PositiveInfinity : Vector3.Distance (transform.position, player.transform.position);
 
 		// Checked in order 1, 2, 3 with a 6 unit arrival radius; points closer together than 6 can
 		// move movepoint on by more than one step in a single frame.
@@ -148,10 +148,10 @@ public class Legs_LT : MonoBehaviour {
 			if (togglegamescore) {
 				Debug.Log ("Score is increased");
 				score scorescript = scorer.GetComponent<score> ();
-				scorescript.GameScore = scorescript.GameScore;
+				scorescript.GameScore = scorescript.GameScore + 100;
 
 				score countscript = scorer.GetComponent<score> ();
-				countscript.count = countscript.count;
+				countscript.count = countscript.count + 1;
 				togglegamescore = false;
 
 			}

@@ -2,8 +2,8 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Same patrol, aim and death logic as Legs_LT, with statics read by Legs_LTMedShoot. The statics
-/// are per class, so they are not shared with the other walker types.
+/// Same patrol, aim and death logic as Legs_LT, with isfiring and distance4 read by its
+/// Legs_LTMedShoot.
 /// </summary>
 public class Legs_LTMed : MonoBehaviour {
 	
@@ -13,15 +13,15 @@ public class Legs_LTMed : MonoBehaviour {
 
 	public float distance3; 
 
-	public static Animator anim;
-	public static float distance4;
+	public Animator anim;
+	public float distance4;
 	public GameObject player;
 	public float distance1;
 	public float distance2;
 	public float firstshoot ;
 
 
-	public static bool isfiring;
+	public bool isfiring;
 
 	public float speed;
 	public float runspeed;
@@ -60,8 +60,8 @@ public class Legs_LTMed : MonoBehaviour {
 		distance1 = Vector3.Distance (transform.position, point1.transform.position);
 		distance2 = Vector3.Distance (transform.position, point2.transform.position);
 		distance3 = Vector3.Distance (transform.position, point3.transform.position);
-		// Throws if player is still null after the tag lookup.
-		distance4 = Vector3.Distance (transform.position, player.transform.position);
+		// With no target left, the distance counts as out of range, so the unit patrols.
+		distance4 = player == null ? float.PositiveInfinity : Vector3.Distance (transform.position, player.transform.position);
 
 		// Arrival radius is 6 units. Points checked later in this order win when more than one is
 		// within range.
@@ -147,10 +147,10 @@ public class Legs_LTMed : MonoBehaviour {
 			if (togglegamescore) {
 				Debug.Log ("Score is increased");
 				score scorescript = scorer.GetComponent<score> ();
-				scorescript.GameScore = scorescript.GameScore;
+				scorescript.GameScore = scorescript.GameScore + 100;
 
 				score countscript = scorer.GetComponent<score> ();
-				countscript.count = countscript.count;
+				countscript.count = countscript.count + 1;
 				togglegamescore = false;
 
 			}

@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Turret paired with Legs_LTMed, reading its static isfiring and distance4, so all Legs_LTMed
-/// walkers drive every such turret.
+/// Turret paired with Legs_LTMed, reading the isfiring and distance4 of its own
+/// walker.
 /// </summary>
 public class Legs_LTMedShoot : MonoBehaviour {
 
@@ -17,21 +17,23 @@ public class Legs_LTMedShoot : MonoBehaviour {
 	public float  timer;
 
 	public Transform target;
+	Legs_LTMed unit;
 
 	// Use this for initialization
 	void Start () {
 		// The first shot comes after 4 seconds of in-band time, then at most one shot per second.
 		timer = 4.00f;
 		speed = 105;
+		unit = GetComponentInParent<Legs_LTMed> ();
 
 	}
 
 	// Update is called once per frame
 	void Update () {
 
-		if (Legs_LTMed.isfiring) {
+		if (unit.isfiring) {
 			// Unreachable while firing because isfiring needs distance4 at 70 or less.
-			if (Legs_LTMed.distance4 > 70 && Legs_LTMed.distance4 <= 85) {
+			if (unit.distance4 > 70 && unit.distance4 <= 85) {
 				speed = 275;
 				// The timer pauses whenever no band matches.
 				timer -= Time.deltaTime;
@@ -45,7 +47,7 @@ public class Legs_LTMedShoot : MonoBehaviour {
 					timer = 1.00f;
 				}
 			}
-			if (Legs_LTMed.distance4 > 60 && Legs_LTMed.distance4 <= 70 && Legs_LTMed.isfiring) {
+			if (unit.distance4 > 60 && unit.distance4 <= 70 && unit.isfiring) {
 				speed = 255;
 				timer -= Time.deltaTime;
 				if (timer <= 0f) {
@@ -60,7 +62,7 @@ public class Legs_LTMedShoot : MonoBehaviour {
 
 			// The 40 to 60 band includes both ends; the neighbouring bands exclude 40 and 60, so
 			// exactly one band applies.
-			if (Legs_LTMed.distance4 >= 40 && Legs_LTMed.distance4 <= 60 && Legs_LTMed.isfiring) {
+			if (unit.distance4 >= 40 && unit.distance4 <= 60 && unit.isfiring) {
 				speed = 248;
 				timer -= Time.deltaTime;
 				if (timer <= 0f) {
@@ -73,7 +75,7 @@ public class Legs_LTMedShoot : MonoBehaviour {
 
 			}
 
-			if (Legs_LTMed.distance4 > 25 && Legs_LTMed.distance4 < 40 && Legs_LTMed.isfiring) {
+			if (unit.distance4 > 25 && unit.distance4 < 40 && unit.isfiring) {
 				speed = 225;
 				timer -= Time.deltaTime;
 				if (timer <= 0f) {
@@ -86,7 +88,7 @@ public class Legs_LTMedShoot : MonoBehaviour {
 
 			}
 			// Distance 0 is in no band, so nothing fires there.
-			if (Legs_LTMed.distance4 > 0 && Legs_LTMed.distance4 <= 25 && Legs_LTMed.isfiring) {
+			if (unit.distance4 > 0 && unit.distance4 <= 25 && unit.isfiring) {
 				speed = 210;
 				timer -= Time.deltaTime;
 				if (timer <= 0f) {

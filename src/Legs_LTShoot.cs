@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Turret driven by Legs_LT's static isfiring and distance4, shared by all Legs_LT instances.
+/// Turret driven by the isfiring and distance4 of its own Legs_LT.
 /// </summary>
 public class Legs_LTShoot : MonoBehaviour {
 
@@ -16,20 +16,22 @@ public class Legs_LTShoot : MonoBehaviour {
 	public float  timer;
 
 	public Transform target;
+	Legs_LT unit;
 	
 	void Start () {
 		// 4 seconds before the first shot, then 1 second between shots, counted only while
 		// distance4 is in a band.
 		timer = 4.00f;
 		speed = 105;
+		unit = GetComponentInParent<Legs_LT> ();
 
 	}
 
 	void Update () {
 
-		if (Legs_LT.isfiring) {
+		if (unit.isfiring) {
 			// Never true while firing, since Legs_LT sets isfiring only at 70 or less.
-			if (Legs_LT.distance4 > 70 && Legs_LT.distance4 <= 85) {
+			if (unit.distance4 > 70 && unit.distance4 <= 85) {
 				speed = 275;
 				timer -= Time.deltaTime;
 				if (timer <= 0f) {
@@ -42,7 +44,7 @@ public class Legs_LTShoot : MonoBehaviour {
 					timer = 1.00f;
 				}
 			}
-			if (Legs_LT.distance4 > 60 && Legs_LT.distance4 <= 70 && Legs_LT.isfiring) {
+			if (unit.distance4 > 60 && unit.distance4 <= 70 && unit.isfiring) {
 				speed = 255;
 				timer -= Time.deltaTime;
 				if (timer <= 0f) {
@@ -57,7 +59,7 @@ public class Legs_LTShoot : MonoBehaviour {
 
 			// Bands touch at 40, 60 and 70 without overlap, so at most one timer decrement happens
 			// per frame.
-			if (Legs_LT.distance4 >= 40 && Legs_LT.distance4 <= 60 && Legs_LT.isfiring) {
+			if (unit.distance4 >= 40 && unit.distance4 <= 60 && unit.isfiring) {
 				speed = 248;
 				timer -= Time.deltaTime;
 				if (timer <= 0f) {
@@ -70,7 +72,7 @@ public class Legs_LTShoot : MonoBehaviour {
 
 			}
 
-			if (Legs_LT.distance4 > 25 && Legs_LT.distance4 < 40 && Legs_LT.isfiring) {
+			if (unit.distance4 > 25 && unit.distance4 < 40 && unit.isfiring) {
 				speed = 225;
 				timer -= Time.deltaTime;
 				if (timer <= 0f) {
@@ -83,7 +85,7 @@ public class Legs_LTShoot : MonoBehaviour {
 
 			}
 			// Exactly zero distance matches no band.
-			if (Legs_LT.distance4 > 0 && Legs_LT.distance4 <= 25 && Legs_LT.isfiring) {
+			if (unit.distance4 > 0 && unit.distance4 <= 25 && unit.isfiring) {
 				speed = 210;
 				timer -= Time.deltaTime;
 				if (timer <= 0f) {

@@ -2,8 +2,8 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Walker like Legs_LT; statics are read by Legs_10Shoot. The fallback tag here is Player, not
-/// Enemy.
+/// Walker like Legs_LT; its isfiring and distance4 are read by its Legs_10Shoot. The fallback
+/// tag here is Player, not Enemy.
 /// </summary>
 public class Legs_Lt10 : MonoBehaviour {
 	
@@ -13,15 +13,15 @@ public class Legs_Lt10 : MonoBehaviour {
 
 	public float distance3; 
 
-	public static Animator anim;
-	public static float distance4;
+	public Animator anim;
+	public float distance4;
 	public GameObject player;
 	public float distance1;
 	public float distance2;
 	public float firstshoot ;
 
 
-	public static bool isfiring;
+	public bool isfiring;
 
 	public float speed;
 	public float runspeed;
@@ -145,10 +145,10 @@ public class Legs_Lt10 : MonoBehaviour {
 			if (togglegamescore) {
 				Debug.Log ("Score is increased");
 				score scorescript = scorer.GetComponent<score> ();
-				scorescript.GameScore = scorescript.GameScore;
+				scorescript.GameScore = scorescript.GameScore + 100;
 
 				score countscript = scorer.GetComponent<score> ();
-				countscript.count = countscript.count;
+				countscript.count = countscript.count + 1;
 				togglegamescore = false;
 
 			}

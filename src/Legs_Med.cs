@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Same walker logic as Legs_LT, feeding Legs_MedShoot through shared statics.
+/// Same walker logic as Legs_LT, feeding its Legs_MedShoot through isfiring and distance4.
 /// </summary>
 public class Legs_Med : MonoBehaviour {
 	
@@ -12,15 +12,15 @@ public class Legs_Med : MonoBehaviour {
 
 	public float distance3; 
 
-	public static Animator anim;
-	public static float distance4;
+	public Animator anim;
+	public float distance4;
 	public GameObject player;
 	public float distance1;
 	public float distance2;
 	public float firstshoot ;
 
 
-	public static bool isfiring;
+	public bool isfiring;
 
 	public float speed;
 	public float runspeed;
@@ -61,8 +61,8 @@ public class Legs_Med : MonoBehaviour {
 		distance1 = Vector3.Distance (transform.position, point1.transform.position);
 		distance2 = Vector3.Distance (transform.position, point2.transform.position);
 		distance3 = Vector3.Distance (transform.position, point3.transform.position);
-		// Throws while player remains null.
-		distance4 = Vector3.Distance (transform.position, player.transform.position);
+		// With no target left, the distance counts as out of range, so the unit patrols.
+		distance4 = player == null ? float.PositiveInfinity : Vector3.Distance (transform.position, player.transform.position);
 
 		// Arrival radius is 6 units; checked in order 1, 2, 3.
 		if (distance1 < 6 ) {
@@ -144,10 +144,10 @@ public class Legs_Med : MonoBehaviour {
 			if (togglegamescore) {
 				Debug.Log ("Score is increased");
 				score scorescript = scorer.GetComponent<score> ();
-				scorescript.GameScore = scorescript.GameScore;
+				scorescript.GameScore = scorescript.GameScore + 100;
 
 				score countscript = scorer.GetComponent<score> ();
-				countscript.count = countscript.count;
+				countscript.count = countscript.count + 1;
 				togglegamescore = false;
 
 			}

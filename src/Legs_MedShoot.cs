@@ -2,7 +2,7 @@ using UnityEngine;
 
 
 /// <summary>
-/// Turret paired with Legs_Med; its static fields are shared by every Legs_Med walker.
+/// Turret paired with a Legs_Med walker, reading that walker's isfiring and distance4.
 /// </summary>
 public class Legs_MedShoot : MonoBehaviour {
 
@@ -17,21 +17,23 @@ public class Legs_MedShoot : MonoBehaviour {
 	public float  timer;
 
 	public Transform target;
+	Legs_Med unit;
 
 	// Use this for initialization
 	void Start () {
 		// 4 second delay before the first shot, 1 second afterwards, timed only in band.
 		timer = 4.00f;
 		speed = 105;
+		unit = GetComponentInParent<Legs_Med> ();
 
 	}
 
 	// Update is called once per frame
 	void Update () {
 
-		if (Legs_Med.isfiring) {
+		if (unit.isfiring) {
 			// Cannot run while firing because isfiring is set only at distance 70 or less.
-			if (Legs_Med.distance4 >  70 && Legs_Med.distance4<= 85) {
+			if (unit.distance4 >  70 && unit.distance4<= 85) {
 				speed = 275;
 				timer -= Time.deltaTime;
 				if (timer <= 0f) {
@@ -43,7 +45,7 @@ public class Legs_MedShoot : MonoBehaviour {
 					timer = 1.00f;
 				}
 			}
-			if (Legs_Med.distance4 > 60 && Legs_Med.distance4 <= 70 && Legs_Med.isfiring) {
+			if (unit.distance4 > 60 && unit.distance4 <= 70 && unit.isfiring) {
 				speed = 255;
 				timer -= Time.deltaTime;
 				if (timer <= 0f) {
@@ -58,7 +60,7 @@ public class Legs_MedShoot : MonoBehaviour {
 
 			// Bands meet at 40 and 60 with no overlap, so one band at most reduces the timer each
 			// frame.
-			if (Legs_Med.distance4 >= 40 && Legs_Med.distance4 <= 60 && Legs_Med.isfiring) {
+			if (unit.distance4 >= 40 && unit.distance4 <= 60 && unit.isfiring) {
 				speed = 248;
 				timer -= Time.deltaTime;
 				if (timer <= 0f) {
@@ -71,7 +73,7 @@ public class Legs_MedShoot : MonoBehaviour {
 
 			}
 
-			if (Legs_Med.distance4 > 25 && Legs_Med.distance4 < 40 && Legs_Med.isfiring) {
+			if (unit.distance4 > 25 && unit.distance4 < 40 && unit.isfiring) {
 				speed = 225;
 				timer -= Time.deltaTime;
 				if (timer <= 0f) {
@@ -84,7 +86,7 @@ public class Legs_MedShoot : MonoBehaviour {
 
 			}
 			// Distance of exactly 0 falls in no band.
-			if (Legs_Med.distance4 > 0 && Legs_Med.distance4 <= 25 && Legs_Med.isfiring) {
+			if (unit.distance4 > 0 && unit.distance4 <= 25 && unit.isfiring) {
 				speed = 210;
 				timer -= Time.deltaTime;
 				if (timer <= 0f) {

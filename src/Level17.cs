@@ -2,8 +2,8 @@ using UnityEngine;
 
 /// <summary>
 /// Patrols point1, point2, point3 in a loop while the target is beyond 70 units, then stops, faces
-/// it and raises isfiring. anim, distance4 and isfiring are static, so every instance shares them
-/// and the last one updated wins.
+/// it and raises isfiring. anim, distance4 and isfiring are each instance's own,
+/// read by its Level17Shoot.
 /// </summary>
 public class Level17 : MonoBehaviour {
 
@@ -15,9 +15,9 @@ public class Level17 : MonoBehaviour {
 
 	public float distance3;
 
-	public static Animator anim;
+	public Animator anim;
 
-	public static float distance4;
+	public float distance4;
 
 	public GameObject player;
 
@@ -27,7 +27,7 @@ public class Level17 : MonoBehaviour {
 
 	public float firstshoot;
 
-	public static bool isfiring;
+	public bool isfiring;
 
 	public float speed;
 
@@ -45,11 +45,11 @@ public class Level17 : MonoBehaviour {
 		// the first object tagged "Enemy".
 		this.player = GameObject.Find ("Lt_Jet");
 		this.firstshoot = 0.0f;
-		Level17.anim = base.gameObject.GetComponent<Animator> ();
+		this.anim = base.gameObject.GetComponent<Animator> ();
 		this.movepoint = 1;
 		this.speed = 3.0f;
 		this.togglegamescore = true;
-		Level17.isfiring = false;
+		this.isfiring = false;
 		this.runspeed = 8.0f;
 	}
 
@@ -65,7 +65,7 @@ public class Level17 : MonoBehaviour {
 		this.distance1 = Vector3.Distance (base.transform.position, this.point1.transform.position);
 		this.distance2 = Vector3.Distance (base.transform.position, this.point2.transform.position);
 		this.distance3 = Vector3.Distance (base.transform.position, this.point3.transform.position);
-		Level17.distance4 = Vector3.Distance (base.transform.position, this.player.transform.position);
+		this.distance4 = this.player == null ? float.PositiveInfinity : Vector3.Distance (base.transform.position, this.player.transform.position);
 		if (this.distance1 < 6.0f)
 		{
 			this.movepoint = 2;
@@ -83,58 +83,58 @@ public class Level17 : MonoBehaviour {
 
 		// firstshoot is only ever set to 0 here; any value of 1 or more switches to the death
 		// branch, and values between 0 and 1 leave every branch idle.
-		if (this.firstshoot == 0.0f && Level17.distance4 > 70.0f)
+		if (this.firstshoot == 0.0f && this.distance4 > 70.0f)
 		{
-			Level17.isfiring = false;
+			this.isfiring = false;
 			if (this.movepoint == 1)
 			{
-				Level17.anim.SetBool ("IsWalking", true);
-				Level17.anim.SetBool ("Isdead", false);
-				Level17.anim.SetBool ("Isidle", false);
-				Level17.anim.SetBool ("IsWalkBack", false);
+				this.anim.SetBool ("IsWalking", true);
+				this.anim.SetBool ("Isdead", false);
+				this.anim.SetBool ("Isidle", false);
+				this.anim.SetBool ("IsWalkBack", false);
 				base.transform.position = Vector3.MoveTowards (base.transform.position, this.point1.transform.position, this.speed * Time.deltaTime);
 				base.transform.LookAt (this.point1.transform.position);
 			}
 
 			if (this.movepoint == 2)
 			{
-				Level17.anim.SetBool ("IsWalking", true);
-				Level17.anim.SetBool ("Isdead", false);
-				Level17.anim.SetBool ("Isidle", false);
-				Level17.anim.SetBool ("IsWalkBack", false);
+				this.anim.SetBool ("IsWalking", true);
+				this.anim.SetBool ("Isdead", false);
+				this.anim.SetBool ("Isidle", false);
+				this.anim.SetBool ("IsWalkBack", false);
 				base.transform.position = Vector3.MoveTowards (base.transform.position, this.point2.transform.position, this.speed * Time.deltaTime);
 				base.transform.LookAt (this.point2.transform.position);
 			}
 
 			if (this.movepoint == 3)
 			{
-				Level17.anim.SetBool ("IsWalking", true);
-				Level17.anim.SetBool ("Isdead", false);
-				Level17.anim.SetBool ("Isidle", false);
-				Level17.anim.SetBool ("IsWalkBack", false);
+				this.anim.SetBool ("IsWalking", true);
+				this.anim.SetBool ("Isdead", false);
+				this.anim.SetBool ("Isidle", false);
+				this.anim.SetBool ("IsWalkBack", false);
 				base.transform.position = Vector3.MoveTowards (base.transform.position, this.point3.transform.position, this.speed * Time.deltaTime);
 				base.transform.LookAt (this.point3.transform.position);
 			}
 		}
 
 		// Exactly 70 counts as in range, matching the shooter's band of 60 to 70.
-		if (this.firstshoot == 0.0f && Level17.distance4 <= 70.0f)
+		if (this.firstshoot == 0.0f && this.distance4 <= 70.0f)
 		{
-			Level17.isfiring = true;
+			this.isfiring = true;
 			base.transform.LookAt (this.player.transform.position);
-			Level17.anim.SetBool ("IsWalking", false);
-			Level17.anim.SetBool ("Isdead", false);
-			Level17.anim.SetBool ("Isidle", true);
-			Level17.anim.SetBool ("IsWalkBack", false);
+			this.anim.SetBool ("IsWalking", false);
+			this.anim.SetBool ("Isdead", false);
+			this.anim.SetBool ("Isidle", true);
+			this.anim.SetBool ("IsWalkBack", false);
 		}
 
 		if (this.firstshoot >= 1.0f)
 		{
-			Level17.isfiring = false;
-			Level17.anim.SetBool ("IsWalking", false);
-			Level17.anim.SetBool ("Isdead", true);
-			Level17.anim.SetBool ("Isidle", false);
-			Level17.anim.SetBool ("IsWalkBack", false);
+			this.isfiring = false;
+			this.anim.SetBool ("IsWalking", false);
+			this.anim.SetBool ("Isdead", true);
+			this.anim.SetBool ("Isidle", false);
+			this.anim.SetBool ("IsWalkBack", false);
 			// Runs every frame while dead, so Destroy is requested repeatedly; the first 1.5
 			// second timer removes the object.
 			Destroy (base.gameObject, 1.5f);
@@ -143,9 +143,9 @@ public class Level17 : MonoBehaviour {
 			if (this.togglegamescore)
 			{
 				Debug.Log ("Score is increased");
-				// Adds 0 to GameScore and count, so this kill leaves the score unchanged.
-				this.scorer.GetComponent<score> ().GameScore = this.scorer.GetComponent<score> ().GameScore + 0;
-				this.scorer.GetComponent<score> ().count = this.scorer.GetComponent<score> ().count + 0;
+				// Adds 100 to GameScore and one to count for this kill.
+				this.scorer.GetComponent<score> ().GameScore = this.scorer.GetComponent<score> ().GameScore + 100;
+				this.scorer.GetComponent<score> ().count = this.scorer.GetComponent<score> ().count + 1;
 				this.togglegamescore = false;
 			}
 		}

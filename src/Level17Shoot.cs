@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Fires only while Level17.isfiring is set. Level17 only sets it when distance4 is 70 or less, so
-/// the band above 70 never fires.
+/// Fires only while its Level17's isfiring is set. Level17 only sets it when distance4 is 70 or
+/// less, so the band above 70 never fires.
 /// </summary>
 public class Level17Shoot : MonoBehaviour {
 
@@ -19,6 +19,7 @@ public class Level17Shoot : MonoBehaviour {
 	public float timer;
 
 	public Transform target;
+	Level17 unit;
 
 	private void Start ()
 	{
@@ -26,13 +27,14 @@ public class Level17Shoot : MonoBehaviour {
 		// seconds depending on the band.
 		this.timer = 4.0f;
 		this.speed = 105.0f;
+		this.unit = GetComponentInParent<Level17> ();
 	}
 
 	private void Update ()
 	{
 		// Bands: 70-85 gives 275, 60-70 gives 255, 40-60 gives 248, 25-40 gives 225, 0-25 gives
 		// 210. Nearer targets get slower shots.
-		if (Level17.isfiring && Level17.distance4 > 70.0f && Level17.distance4 <= 85.0f)
+		if (unit.isfiring && unit.distance4 > 70.0f && unit.distance4 <= 85.0f)
 		{
 			this.speed = 275.0f;
 			// One timer is shared by all bands, so a shot can be due the moment distance crosses a
@@ -49,7 +51,7 @@ public class Level17Shoot : MonoBehaviour {
 			}
 		}
 
-		if (Level17.distance4 > 60.0f && Level17.distance4 <= 70.0f && Level17.isfiring)
+		if (unit.distance4 > 60.0f && unit.distance4 <= 70.0f && unit.isfiring)
 		{
 			this.speed = 255.0f;
 			this.timer -= Time.deltaTime;
@@ -63,7 +65,7 @@ public class Level17Shoot : MonoBehaviour {
 		}
 
 		// Both bounds inclusive; 40 exactly lands here, not in the 25-40 band.
-		if (Level17.distance4 >= 40.0f && Level17.distance4 <= 60.0f && Level17.isfiring)
+		if (unit.distance4 >= 40.0f && unit.distance4 <= 60.0f && unit.isfiring)
 		{
 			this.speed = 248.0f;
 			this.timer -= Time.deltaTime;
@@ -76,7 +78,7 @@ public class Level17Shoot : MonoBehaviour {
 			}
 		}
 
-		if (Level17.distance4 > 25.0f && Level17.distance4 < 40.0f && Level17.isfiring)
+		if (unit.distance4 > 25.0f && unit.distance4 < 40.0f && unit.isfiring)
 		{
 			this.speed = 225.0f;
 			this.timer -= Time.deltaTime;
@@ -90,7 +92,7 @@ public class Level17Shoot : MonoBehaviour {
 		}
 
 		// A distance of exactly 0 matches no band and never fires.
-		if (Level17.distance4 > 0.0f && Level17.distance4 <= 25.0f && Level17.isfiring)
+		if (unit.distance4 > 0.0f && unit.distance4 <= 25.0f && unit.isfiring)
 		{
 			this.speed = 210.0f;
 			this.timer -= Time.deltaTime;

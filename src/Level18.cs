@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Patrols point1, point2, point3 in a loop while the target is beyond 70 units, then stops, faces
-/// it and raises isfiring. anim, distance4 and isfiring are static, so all instances share them.
+/// it and raises isfiring. anim, distance4 and isfiring are each instance's own.
 /// </summary>
 public class Level18 : MonoBehaviour {
 
@@ -14,9 +14,9 @@ public class Level18 : MonoBehaviour {
 
 	public float distance3;
 
-	public static Animator anim;
+	public Animator anim;
 
-	public static float distance4;
+	public float distance4;
 
 	public GameObject player;
 
@@ -26,7 +26,7 @@ public class Level18 : MonoBehaviour {
 
 	public float firstshoot;
 
-	public static bool isfiring;
+	public bool isfiring;
 
 	public float speed;
 
@@ -43,11 +43,11 @@ public class Level18 : MonoBehaviour {
 		// Falls back to the first object tagged "Enemy" when "Team" is not found.
 		this.player = GameObject.Find ("Team");
 		this.firstshoot = 0.0f;
-		Level18.anim = base.gameObject.GetComponent<Animator> ();
+		this.anim = base.gameObject.GetComponent<Animator> ();
 		this.movepoint = 1;
 		this.speed = 3.0f;
 		this.togglegamescore = true;
-		Level18.isfiring = false;
+		this.isfiring = false;
 		this.runspeed = 8.0f;
 	}
 
@@ -62,7 +62,7 @@ public class Level18 : MonoBehaviour {
 		this.distance1 = Vector3.Distance (base.transform.position, this.point1.transform.position);
 		this.distance2 = Vector3.Distance (base.transform.position, this.point2.transform.position);
 		this.distance3 = Vector3.Distance (base.transform.position, this.point3.transform.position);
-		Level18.distance4 = Vector3.Distance (base.transform.position, this.player.transform.position);
+		this.distance4 = this.player == null ? float.PositiveInfinity : Vector3.Distance (base.transform.position, this.player.transform.position);
 		if (this.distance1 < 6.0f)
 		{
 			this.movepoint = 2;
@@ -80,59 +80,59 @@ public class Level18 : MonoBehaviour {
 
 		// firstshoot is only set to 0 here; 1 or more triggers death, and values between 0 and 1
 		// leave the enemy idle.
-		if (this.firstshoot == 0.0f && Level18.distance4 > 70.0f)
+		if (this.firstshoot == 0.0f && this.distance4 > 70.0f)
 		{
-			Level18.isfiring = false;
+			this.isfiring = false;
 			if (this.movepoint == 1)
 			{
-				Level18.anim.SetBool ("IsWalking", true);
-				Level18.anim.SetBool ("Isdead", false);
-				Level18.anim.SetBool ("Isidle", false);
-				Level18.anim.SetBool ("IsWalkBack", false);
+				this.anim.SetBool ("IsWalking", true);
+				this.anim.SetBool ("Isdead", false);
+				this.anim.SetBool ("Isidle", false);
+				this.anim.SetBool ("IsWalkBack", false);
 				base.transform.position = Vector3.MoveTowards (base.transform.position, this.point1.transform.position, this.speed * Time.deltaTime);
 				base.transform.LookAt (this.point1.transform.position);
 			}
 
 			if (this.movepoint == 2)
 			{
-				Level18.anim.SetBool ("IsWalking", true);
-				Level18.anim.SetBool ("Isdead", false);
-				Level18.anim.SetBool ("Isidle", false);
-				Level18.anim.SetBool ("IsWalkBack", false);
+				this.anim.SetBool ("IsWalking", true);
+				this.anim.SetBool ("Isdead", false);
+				this.anim.SetBool ("Isidle", false);
+				this.anim.SetBool ("IsWalkBack", false);
 				base.transform.position = Vector3.MoveTowards (base.transform.position, this.point2.transform.position, this.speed * Time.deltaTime);
 				base.transform.LookAt (this.point2.transform.position);
 			}
 
 			if (this.movepoint == 3)
 			{
-				Level18.anim.SetBool ("IsWalking", true);
-				Level18.anim.SetBool ("Isdead", false);
-				Level18.anim.SetBool ("Isidle", false);
-				Level18.anim.SetBool ("IsWalkBack", false);
+				this.anim.SetBool ("IsWalking", true);
+				this.anim.SetBool ("Isdead", false);
+				this.anim.SetBool ("Isidle", false);
+				this.anim.SetBool ("IsWalkBack", false);
 				base.transform.position = Vector3.MoveTowards (base.transform.position, this.point3.transform.position, this.speed * Time.deltaTime);
 				base.transform.LookAt (this.point3.transform.position);
 			}
 		}
 
 		// Exactly 70 counts as in range.
-		if (this.firstshoot == 0.0f && Level18.distance4 <= 70.0f)
+		if (this.firstshoot == 0.0f && this.distance4 <= 70.0f)
 		{
-			Level18.isfiring = true;
+			this.isfiring = true;
 			base.transform.LookAt (this.player.transform.position);
-			Level18.anim.SetBool ("IsWalking", false);
-			Level18.anim.SetBool ("Isdead", false);
-			Level18.anim.SetBool ("Isidle", true);
-			Level18.anim.SetBool ("IsWalkBack", false);
+			this.anim.SetBool ("IsWalking", false);
+			this.anim.SetBool ("Isdead", false);
+			this.anim.SetBool ("Isidle", true);
+			this.anim.SetBool ("IsWalkBack", false);
 		}
 
 		// Repeats every frame once dead. This enemy adds nothing to the score.
 		if (this.firstshoot >= 1.0f)
 		{
-			Level18.isfiring = false;
-			Level18.anim.SetBool ("IsWalking", false);
-			Level18.anim.SetBool ("Isdead", true);
-			Level18.anim.SetBool ("Isidle", false);
-			Level18.anim.SetBool ("IsWalkBack", false);
+			this.isfiring = false;
+			this.anim.SetBool ("IsWalking", false);
+			this.anim.SetBool ("Isdead", true);
+			this.anim.SetBool ("Isidle", false);
+			this.anim.SetBool ("IsWalkBack", false);
 			// Each frame requests a new timed destroy; the first one removes the object after 1.5
 			// seconds.
 			Destroy (base.gameObject, 1.5f);

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Driven by Level18's shared static state. Every band refires after 1 second; only the shot speed
+/// Driven by the state of its own Level18. Every band refires after 1 second; only the shot speed
 /// changes with distance.
 /// </summary>
 public class Level18Shoot : MonoBehaviour {
@@ -19,18 +19,20 @@ public class Level18Shoot : MonoBehaviour {
 	public float timer;
 
 	public Transform target;
+	Level18 unit;
 
 	private void Start ()
 	{
 		// A 4 second delay before the first shot once isfiring is raised.
 		this.timer = 4.0f;
 		this.speed = 105.0f;
+		this.unit = GetComponentInParent<Level18> ();
 	}
 
 	private void Update ()
 	{
 		// Unreachable band: Level18 only sets isfiring when distance4 is 70 or less.
-		if (Level18.isfiring && Level18.distance4 > 70.0f && Level18.distance4 <= 85.0f)
+		if (unit.isfiring && unit.distance4 > 70.0f && unit.distance4 <= 85.0f)
 		{
 			this.speed = 275.0f;
 			// The timer is shared across bands and pauses whenever no band matches.
@@ -46,7 +48,7 @@ public class Level18Shoot : MonoBehaviour {
 			}
 		}
 
-		if (Level18.distance4 > 60.0f && Level18.distance4 <= 70.0f && Level18.isfiring)
+		if (unit.distance4 > 60.0f && unit.distance4 <= 70.0f && unit.isfiring)
 		{
 			this.speed = 255.0f;
 			this.timer -= Time.deltaTime;
@@ -60,7 +62,7 @@ public class Level18Shoot : MonoBehaviour {
 		}
 
 		// 40 exactly falls in this band because the 25-40 band excludes 40.
-		if (Level18.distance4 >= 40.0f && Level18.distance4 <= 60.0f && Level18.isfiring)
+		if (unit.distance4 >= 40.0f && unit.distance4 <= 60.0f && unit.isfiring)
 		{
 			this.speed = 248.0f;
 			this.timer -= Time.deltaTime;
@@ -73,7 +75,7 @@ public class Level18Shoot : MonoBehaviour {
 			}
 		}
 
-		if (Level18.distance4 > 25.0f && Level18.distance4 < 40.0f && Level18.isfiring)
+		if (unit.distance4 > 25.0f && unit.distance4 < 40.0f && unit.isfiring)
 		{
 			this.speed = 225.0f;
 			this.timer -= Time.deltaTime;
@@ -87,7 +89,7 @@ public class Level18Shoot : MonoBehaviour {
 		}
 
 		// Distance 0 matches no band.
-		if (Level18.distance4 > 0.0f && Level18.distance4 <= 25.0f && Level18.isfiring)
+		if (unit.distance4 > 0.0f && unit.distance4 <= 25.0f && unit.isfiring)
 		{
 			this.speed = 210.0f;
 			this.timer -= Time.deltaTime;

@@ -73,7 +73,7 @@ public class Level3EnemyBehaviour : MonoBehaviour {
 			}
 
 			// The chase at the same speed of 2 is the only approach; runspeed is unused.
-			if (this.firstshoot == 0.0f && this.distance4 >= 30.0f)
+			if (this.firstshoot == 0.0f && this.distance4 >= 30.0f && base.gameObject.GetComponent<Level3EnemyHealth> ().currentHealth > 0)
 			{
 				Level3EnemyBehaviour.attacking = false;
 				if (this.movepoint == 1)
@@ -97,7 +97,7 @@ public class Level3EnemyBehaviour : MonoBehaviour {
 					base.transform.LookAt (this.point3.transform.position);
 				}
 			}
-			else if (this.firstshoot >= 0.0f && this.distance4 < 30.0f && this.distance4 >= 5.0f)
+			else if (this.firstshoot >= 0.0f && this.distance4 < 30.0f && this.distance4 >= 5.0f && base.gameObject.GetComponent<Level3EnemyHealth> ().currentHealth > 0)
 			{
 				base.GetComponent<Animation> ().Play ("Run");
 				base.transform.position = Vector3.MoveTowards (base.transform.position, this.player.transform.position, this.speed * Time.deltaTime);
@@ -110,9 +110,11 @@ public class Level3EnemyBehaviour : MonoBehaviour {
 				this.timerss -= Time.deltaTime;
 				base.transform.position = Vector3.MoveTowards (base.transform.position, this.player.transform.position, this.speed * Time.deltaTime);
 				base.transform.LookAt (this.player.transform.position);
-				// 1 damage every frame while in range, so the damage rate depends on frame rate.
-				// timerss does not limit it.
-				this.player.GetComponent<Health> ().TakeDamage (1);
+				// 1 damage each time timerss runs out, so once a second while in range.
+				if (this.timerss <= 0.0f)
+				{
+					this.player.GetComponent<Health> ().TakeDamage (1);
+				}
 			}
 
 			if (base.gameObject.GetComponent<Level3EnemyHealth> ().currentHealth <= 0)

@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Fires while Level3Robot4.isfiring is set, with a shot every second and speed chosen by distance
-/// band: nearer means slower.
+/// Fires while its Level3Robot4's isfiring is set, with a shot every second and speed chosen by
+/// distance band: nearer means slower.
 /// </summary>
 public class Level3Robot4Shoot : MonoBehaviour {
 
@@ -19,18 +19,20 @@ public class Level3Robot4Shoot : MonoBehaviour {
 	public float timer;
 
 	public Transform target;
+	Level3Robot4 unit;
 
 	private void Start ()
 	{
 		// A 4 second delay before the first shot after entering range.
 		this.timer = 4.0f;
 		this.speed = 105.0f;
+		this.unit = GetComponentInParent<Level3Robot4> ();
 	}
 
 	private void Update ()
 	{
 		// Never fires: isfiring is only raised at distance 70 or less.
-		if (Level3Robot4.isfiring && Level3Robot4.distance4 > 70.0f && Level3Robot4.distance4 <= 85.0f)
+		if (unit.isfiring && unit.distance4 > 70.0f && unit.distance4 <= 85.0f)
 		{
 			this.speed = 275.0f;
 			// One shared timer; it holds its value while out of every band.
@@ -46,7 +48,7 @@ public class Level3Robot4Shoot : MonoBehaviour {
 			}
 		}
 
-		if (Level3Robot4.distance4 > 60.0f && Level3Robot4.distance4 <= 70.0f && Level3Robot4.isfiring)
+		if (unit.distance4 > 60.0f && unit.distance4 <= 70.0f && unit.isfiring)
 		{
 			this.speed = 255.0f;
 			this.timer -= Time.deltaTime;
@@ -60,7 +62,7 @@ public class Level3Robot4Shoot : MonoBehaviour {
 		}
 
 		// 40 falls here because the next band excludes it.
-		if (Level3Robot4.distance4 >= 40.0f && Level3Robot4.distance4 <= 60.0f && Level3Robot4.isfiring)
+		if (unit.distance4 >= 40.0f && unit.distance4 <= 60.0f && unit.isfiring)
 		{
 			this.speed = 248.0f;
 			this.timer -= Time.deltaTime;
@@ -73,7 +75,7 @@ public class Level3Robot4Shoot : MonoBehaviour {
 			}
 		}
 
-		if (Level3Robot4.distance4 > 25.0f && Level3Robot4.distance4 < 40.0f && Level3Robot4.isfiring)
+		if (unit.distance4 > 25.0f && unit.distance4 < 40.0f && unit.isfiring)
 		{
 			this.speed = 225.0f;
 			this.timer -= Time.deltaTime;
@@ -87,7 +89,7 @@ public class Level3Robot4Shoot : MonoBehaviour {
 		}
 
 		// Distance 0 fires nothing.
-		if (Level3Robot4.distance4 > 0.0f && Level3Robot4.distance4 <= 25.0f && Level3Robot4.isfiring)
+		if (unit.distance4 > 0.0f && unit.distance4 <= 25.0f && unit.isfiring)
 		{
 			this.speed = 210.0f;
 			this.timer -= Time.deltaTime;

@@ -72,7 +72,7 @@ public class Level5LastEnemyBehav : MonoBehaviour
 
             //Walking towards the points
 
-            if (firstshoot == 0 && distance4 >= 30)
+            if (firstshoot == 0 && distance4 >= 30 && gameObject.GetComponent<Level5enemyHealth>().currentHealth > 10)
             {
 
                 attacking = false;
@@ -106,7 +106,7 @@ public class Level5LastEnemyBehav : MonoBehaviour
             //Running after the player
             //And always looking at the player
 
-            else if (firstshoot >= 0 && distance4 < 30 && distance4 >= 5)
+            else if (firstshoot >= 0 && distance4 < 30 && distance4 >= 5 && gameObject.GetComponent<Level5enemyHealth>().currentHealth > 10)
             {
                 GetComponent<Animation>().Play("Walk");
                 transform.position = Vector3.MoveTowards(transform.position, player.transform.position, speed * Time.deltaTime);
@@ -114,7 +114,7 @@ public class Level5LastEnemyBehav : MonoBehaviour
 
             }
 
-            else if (firstshoot >= 0 && distance4 < 5 && gameObject.GetComponent<Level5enemyHealth>().currentHealth > 0)
+            else if (firstshoot >= 0 && distance4 < 5 && gameObject.GetComponent<Level5enemyHealth>().currentHealth > 10)
             {
                 GetComponent<Animation>().Play("Attack_1");
                 attacking = true;
@@ -122,14 +122,16 @@ public class Level5LastEnemyBehav : MonoBehaviour
                 transform.position = Vector3.MoveTowards(transform.position, player.transform.position, speed * Time.deltaTime);
                 transform.LookAt(player.transform.position);
 
-                // Damage is applied every frame while in range, so the total depends on frame
-                // rate, e.g. 60 per second at 60 fps.
-                player.GetComponent<Health>().TakeDamage(1);
+                // 1 damage each time timerss runs out, so once a second while in range.
+                if (timerss <= 0)
+                {
+                    player.GetComponent<Health>().TakeDamage(1);
+                }
             }
 
             // Checked after movement, so the death animation overrides whatever clip was started
             // earlier in the same frame.
-            if (gameObject.GetComponent<Level5enemyHealth>().currentHealth <= 0)
+            if (gameObject.GetComponent<Level5enemyHealth>().currentHealth <= 10)
             {
                 GetComponent<Animation>().Play("Death");
             }

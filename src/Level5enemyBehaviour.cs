@@ -72,7 +72,7 @@ public class Level5enemyBehaviour : MonoBehaviour
 
             //Walking towards the points
 
-            if (firstshoot == 0 && distance4 >= 30)
+            if (firstshoot == 0 && distance4 >= 30 && gameObject.GetComponent<Level3EnemyHealth>().currentHealth > 0)
             {
 
                 attacking = false;
@@ -106,7 +106,7 @@ public class Level5enemyBehaviour : MonoBehaviour
             //Running after the player
             //And always looking at the player
 
-            else if (firstshoot >= 0 && distance4 < 30 && distance4 >= 5)
+            else if (firstshoot >= 0 && distance4 < 30 && distance4 >= 5 && gameObject.GetComponent<Level3EnemyHealth>().currentHealth > 0)
             {
                 GetComponent<Animation>().Play("Charge_Hit");
                 transform.position = Vector3.MoveTowards(transform.position, player.transform.position, speed * Time.deltaTime);
@@ -122,8 +122,11 @@ public class Level5enemyBehaviour : MonoBehaviour
                 transform.position = Vector3.MoveTowards(transform.position, player.transform.position, speed * Time.deltaTime);
                 transform.LookAt(player.transform.position);
 
-                // Damage is per frame, so damage per second scales with frame rate.
-                player.GetComponent<Health>().TakeDamage(1);
+                // 1 damage each time timerss runs out, so once a second while in range.
+                if (timerss <= 0)
+                {
+                    player.GetComponent<Health>().TakeDamage(1);
+                }
             }
 
             // Runs after the movement branches, so Death_1 replaces the clip started earlier this

@@ -1,17 +1,16 @@
 using UnityEngine;
 
 /// <summary>
-/// Patrols three points and, inside 30 units, walks at the player while firing every frame.
+/// Patrols three points and, inside 30 units, walks at the player while firing once a second.
 /// </summary>
 public class LevelOneEnemyBehaviour : MonoBehaviour
 {
     public GameObject point1;
     public GameObject point2;
     /// <summary>
-    /// Static and also assigned by LevelOneEnemy.Start; whichever Start runs last sets the shared
-    /// reference.
+    /// This enemy's own Animator, set in Start.
     /// </summary>
-    public static Animator anim;
+    public Animator anim;
     public GameObject point3;
     public float distance3;
     public GameObject Muzzle;
@@ -35,8 +34,7 @@ public class LevelOneEnemyBehaviour : MonoBehaviour
 
         timerss = 1;
         movepoint = 1;
-        // Overwritten with 30 by the first fire call, so once it has fired the enemy moves at 30
-        // units per second.
+        // The walking speed, for patrol and chase alike; fire keeps its bullet speed apart.
         speed = 1.5f;
         anim = gameObject.GetComponent<Animator>();
         attacking = false;
@@ -76,7 +74,7 @@ public class LevelOneEnemyBehaviour : MonoBehaviour
 
             //Walking towards the points
 
-            if (firstshoot == 0 && distance4 >= 30)
+            if (firstshoot == 0 && distance4 >= 30 && gameObject.GetComponent<LevelOneEnemy>().currentHealth > 10)
             {
                 
                 attacking = false;
@@ -115,21 +113,25 @@ public class LevelOneEnemyBehaviour : MonoBehaviour
             //Running after the player
             //And always looking at the player
 
-            else if (firstshoot >= 0 && distance4 < 30 && gameObject.GetComponent<LevelOneEnemy>().currentHealth > 0)
+            else if (firstshoot >= 0 && distance4 < 30 && gameObject.GetComponent<LevelOneEnemy>().currentHealth > 10)
             {
                 anim.SetBool("IsWalking", true);
                 anim.SetBool("Isidle", false);
                 anim.SetBool("IsWalkBack", false);
                 attacking = true;
-                // Called every frame with no cooldown, so one bullet and one muzzle effect are
-                // spawned per frame.
-                fire();
                 timerss -= Time.deltaTime;
+                // One shot and one point of damage each time timerss runs out, once a second.
+                if (timerss <= 0)
+                {
+                    fire();
+                }
                 transform.position = Vector3.MoveTowards(transform.position, player.transform.position, speed * Time.deltaTime);
                 transform.LookAt(player.transform.position);
 
-                // Damage is per frame, so damage per second depends on frame rate.
-                player.GetComponent<Health>().TakeDamage(1);
+                if (timerss <= 0)
+                {
+                    player.GetComponent<Health>().TakeDamage(1);
+                }
             }
 
             // Sets LevelOneEnemy's flag directly, which schedules destruction and scoring there.
@@ -165,8 +167,8 @@ public class LevelOneEnemyBehaviour : MonoBehaviour
 
     void fire()
     {
-        // Writes the shared speed field, which also changes movement speed in Update.
-        speed = 30f;
+        // The bullet's own speed; the walking speed field stays as it is.
+        float speed = 30f;
         Rigidbody rbinstant;
         rbinstant = Instantiate(bullet, point.transform.position, transform.rotation) as Rigidbody;
         // Velocity is local forward at 30 units per second turned to world space, so the shot

@@ -11,19 +11,18 @@ public class LeveltwoEnemy3 : MonoBehaviour
     public GameObject point3;
     public float distance3;
     /// <summary>
-    /// Static, so multiple instances share one Animator reference and one distance4.
+    /// Each instance drives its own Animator.
     /// </summary>
-    public static Animator anim;
+    public Animator anim;
     /// <summary>
-    /// Static so LeveltwoEnemy3Shoot can read it; with several instances the last Update to run
-    /// sets it.
+    /// Read by this unit's LeveltwoEnemy3Shoot; each instance sets its own in Update.
     /// </summary>
-    public static float distance4;
+    public float distance4;
     public GameObject player;
     public float distance1;
     public float distance2;
     public float firstshoot;
-    public static bool isfiring;
+    public bool isfiring;
     public float speed;
     public float runspeed;
     public int movepoint;
@@ -48,8 +47,8 @@ public class LeveltwoEnemy3 : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // The fallback keeps distance4 valid after the named target is destroyed; it throws if no
-        // "Enemy" object exists either.
+        // The fallback keeps distance4 valid after the named target is destroyed; with no "Enemy"
+        // object either, distance4 counts as out of range.
         if (player == null)
         {
             player = GameObject.FindGameObjectWithTag("Enemy");
@@ -57,7 +56,7 @@ public class LeveltwoEnemy3 : MonoBehaviour
         distance1 = Vector3.Distance(transform.position, point1.transform.position);
         distance2 = Vector3.Distance(transform.position, point2.transform.position);
         distance3 = Vector3.Distance(transform.position, point3.transform.position);
-        distance4 = Vector3.Distance(transform.position, player.transform.position);
+        distance4 = player == null ? float.PositiveInfinity : Vector3.Distance(transform.position, player.transform.position);
 
         // Arrival radius is 6 units here, larger than in the other enemies.
         if (distance1 < 6)
@@ -146,13 +145,12 @@ public class LeveltwoEnemy3 : MonoBehaviour
             
             
             
-            // These assignments write back the same values, so destroying this enemy adds no
-            // score; the flag still stops repeats.
+            // Destroying this enemy adds 100 and one kill; the flag stops repeats.
             if (togglegamescore == true)
             {
                 Debug.Log("Score is increased");
-                scorer.GetComponent<score>().GameScore = scorer.GetComponent<score>().GameScore;
-                scorer.GetComponent<score>().count = scorer.GetComponent<score>().count;
+                scorer.GetComponent<score>().GameScore = scorer.GetComponent<score>().GameScore + 100;
+                scorer.GetComponent<score>().count = scorer.GetComponent<score>().count + 1;
                 togglegamescore = false;
             }
         }

@@ -13,12 +13,14 @@ public class LeveltwoEnemy3Shoot : MonoBehaviour
     public GameObject point;
     public float timer;
     public Transform target;
+    LeveltwoEnemy3 unit;
     // Start is called before the first frame update
     void Start()
     {
         // A 4 second delay before the first shot; afterwards the timer resets to 1.
         timer = 4;
         speed = 105f;
+        unit = GetComponentInParent<LeveltwoEnemy3>();
    
     }
 
@@ -26,11 +28,11 @@ public class LeveltwoEnemy3Shoot : MonoBehaviour
     void Update()
         {
         // isfiring is only true within 70 units, so the 70 to 85 band below never fires.
-        if (LeveltwoEnemy3.isfiring == true)
+        if (unit.isfiring == true)
         {
             // Bands are 0 to 25, 25 to 40, 40 to 60 and 60 to 70; exactly 25 falls in the lowest
             // band and exactly 40 in 40 to 60, so only one timer decrement runs per frame.
-            if (LeveltwoEnemy3.distance4 > 70f && LeveltwoEnemy3.distance4 <= 85f)
+            if (unit.distance4 > 70f && unit.distance4 <= 85f)
             {
                 speed = 275f;
                 timer -= Time.deltaTime;
@@ -45,7 +47,7 @@ public class LeveltwoEnemy3Shoot : MonoBehaviour
                     timer = 1f;
                 }
             }
-            if (LeveltwoEnemy3.distance4 > 60f && LeveltwoEnemy3.distance4 <= 70f && LeveltwoEnemy3.isfiring == true)
+            if (unit.distance4 > 60f && unit.distance4 <= 70f && unit.isfiring == true)
             {
                 speed = 255f;
                 timer -= Time.deltaTime;
@@ -59,7 +61,7 @@ public class LeveltwoEnemy3Shoot : MonoBehaviour
                 }
             }
 
-            if (LeveltwoEnemy3.distance4 >= 40f && LeveltwoEnemy3.distance4 <= 60f && LeveltwoEnemy3.isfiring == true)
+            if (unit.distance4 >= 40f && unit.distance4 <= 60f && unit.isfiring == true)
             {
                 speed = 248f;
                 timer -= Time.deltaTime;
@@ -73,7 +75,7 @@ public class LeveltwoEnemy3Shoot : MonoBehaviour
                 }
             }
 
-            if (LeveltwoEnemy3.distance4 > 25f && LeveltwoEnemy3.distance4 < 40f && LeveltwoEnemy3.isfiring == true)
+            if (unit.distance4 > 25f && unit.distance4 < 40f && unit.isfiring == true)
             {
                 speed = 225f;
                 timer -= Time.deltaTime;
@@ -88,7 +90,7 @@ public class LeveltwoEnemy3Shoot : MonoBehaviour
             }
 
             // The distance must be above 0, so a target at the exact same position is never shot.
-            if (LeveltwoEnemy3.distance4 > 0f && LeveltwoEnemy3.distance4 <= 25f && LeveltwoEnemy3.isfiring == true)
+            if (unit.distance4 > 0f && unit.distance4 <= 25f && unit.isfiring == true)
             {
                 speed = 210f;
                 timer -= Time.deltaTime;

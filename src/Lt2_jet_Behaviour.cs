@@ -11,17 +11,17 @@ public class Lt2_jet_behaviour : MonoBehaviour {
 	public GameObject point3;
 	public float distance3;
 	/// <summary>
-	/// Static, so every instance of this class shares one animator, isfiring and distance4; the
-	/// last instance to run Update wins.
+	/// Each instance has its own animator, isfiring and distance4, which its Lt2_jet_Shoot
+	/// reads.
 	/// </summary>
-	public static Animator anim;
-	 public static float distance4;
+	public Animator anim;
+	 public float distance4;
 	public GameObject player;
 	public float distance1;
 	public float distance2;
 	public float firstshoot;
 	
-	public static bool isfiring;
+	public bool isfiring;
 	public float speed;
 	public float runspeed;
 	public int movepoint;

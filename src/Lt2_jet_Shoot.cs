@@ -13,22 +13,24 @@ public class Lt2_jet_Shoot : MonoBehaviour
     public GameObject point;
     public float timer;
     public Transform target;
+    Lt2_jet_behaviour unit;
     // Start is called before the first frame update
     void Start()
     {
         // First shot waits 4 seconds; later shots use the band's own reset value.
         timer = 4;
         speed = 105f;
+        unit = GetComponentInParent<Lt2_jet_behaviour>();
    
     }
 
     // Update is called once per frame
     void Update()
         {
-        if (Lt2_jet_behaviour.isfiring == true)
+        if (unit.isfiring == true)
         {
             // Whether this 70 to 85 band can fire depends on when Lt2_jet_behaviour sets isfiring.
-            if (Lt2_jet_behaviour.distance4 > 70f && Lt2_jet_behaviour.distance4 <= 85f)
+            if (unit.distance4 > 70f && unit.distance4 <= 85f)
             {
                 speed = 275f;
                 timer -= Time.deltaTime;
@@ -41,7 +43,7 @@ public class Lt2_jet_Shoot : MonoBehaviour
                     timer = 1.1f;
                 }
             }
-            if (Lt2_jet_behaviour.distance4 > 60f && Lt2_jet_behaviour.distance4 <= 70f && Lt2_jet_behaviour.isfiring == true)
+            if (unit.distance4 > 60f && unit.distance4 <= 70f && unit.isfiring == true)
             {
                 speed = 255f;
                 timer -= Time.deltaTime;
@@ -58,7 +60,7 @@ public class Lt2_jet_Shoot : MonoBehaviour
 
             // At exactly 40 this band runs and the 25 to 40 band does not, so bands never both
             // decrement the timer.
-            if (Lt2_jet_behaviour.distance4 >= 40f && Lt2_jet_behaviour.distance4 <= 60f && Lt2_jet_behaviour.isfiring == true)
+            if (unit.distance4 >= 40f && unit.distance4 <= 60f && unit.isfiring == true)
             {
                 speed = 248f;
                 timer -= Time.deltaTime;
@@ -72,7 +74,7 @@ public class Lt2_jet_Shoot : MonoBehaviour
                 }
             }
 
-            if (Lt2_jet_behaviour.distance4 > 25f && Lt2_jet_behaviour.distance4 < 40f && Lt2_jet_behaviour.isfiring == true)
+            if (unit.distance4 > 25f && unit.distance4 < 40f && unit.isfiring == true)
             {
                 speed = 225f;
                 timer -= Time.deltaTime;
@@ -87,7 +89,7 @@ public class Lt2_jet_Shoot : MonoBehaviour
             }
 
             // A target at distance 0 falls in no band and is not shot.
-            if (Lt2_jet_behaviour.distance4 > 0f && Lt2_jet_behaviour.distance4 <= 25f && Lt2_jet_behaviour.isfiring == true)
+            if (unit.distance4 > 0f && unit.distance4 <= 25f && unit.isfiring == true)
             {
                 speed = 210f;
                 timer -= Time.deltaTime;

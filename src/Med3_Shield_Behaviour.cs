@@ -10,17 +10,17 @@ public class Med3_Shield_behaviour : MonoBehaviour {
 	public GameObject point3;
 	public float distance3;
 	/// <summary>
-	/// Static fields are read by Med3_Shield_Shoot; with several instances the shooter follows
-	/// whichever updated last.
+	/// isfiring and distance4 are read by this unit's Med3_Shield_Shoot; each instance keeps
+	/// its own.
 	/// </summary>
-	public static Animator anim;
-	 public static float distance4;
+	public Animator anim;
+	 public float distance4;
 	public GameObject player;
 	public float distance1;
 	public float distance2;
 	public float firstshoot;
 	
-	public static bool isfiring;
+	public bool isfiring;
 	public float speed;
 	public float runspeed;
 	public int movepoint;

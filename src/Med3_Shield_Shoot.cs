@@ -12,11 +12,13 @@ public class Med3_Shield_Shoot : MonoBehaviour {
 	public GameObject point;
 	public float timer;
 	public Transform target;
+	Med3_Shield_behaviour unit;
 	
 	void Start () {
 		// The first shot waits 4 seconds after start; later gaps are 1 to 1.2 seconds.
 		timer = 4;
 		speed = 105;
+		unit = GetComponentInParent<Med3_Shield_behaviour> ();
 	}
 	
 	
@@ -26,7 +28,7 @@ public class Med3_Shield_Shoot : MonoBehaviour {
 	{
 		// The bands are 70-85, 60-70, 40-60, 25-40 and 0-25; isfiring is only set within 70, so
 		// the first band does not fire.
-		if((Med3_Shield_behaviour.isfiring) && (Med3_Shield_behaviour.distance4 > 70 && Med3_Shield_behaviour.distance4 <= 85))
+		if((unit.isfiring) && (unit.distance4 > 70 && unit.distance4 <= 85))
 		{
 			speed = 275;
 			timer -= Time.deltaTime;
@@ -42,7 +44,7 @@ public class Med3_Shield_Shoot : MonoBehaviour {
 			
 		}
 	
-		if((Med3_Shield_behaviour.distance4 > 60 && Med3_Shield_behaviour.distance4 <= 70) && (Med3_Shield_behaviour.isfiring))
+		if((unit.distance4 > 60 && unit.distance4 <= 70) && (unit.isfiring))
 		{
 			speed=255;
 			timer -= Time.deltaTime;
@@ -56,7 +58,7 @@ public class Med3_Shield_Shoot : MonoBehaviour {
 		}
 	
 		// The bands share one timer, so moving between bands keeps the countdown already run.
-		if((Med3_Shield_behaviour.distance4 >= 40 && Med3_Shield_behaviour.distance4 <=60 ) && (Med3_Shield_behaviour.isfiring))
+		if((unit.distance4 >= 40 && unit.distance4 <=60 ) && (unit.isfiring))
 		{
 			speed= 248;
 			timer -= Time.deltaTime;
@@ -69,7 +71,7 @@ public class Med3_Shield_Shoot : MonoBehaviour {
 			}
 		}
 		
-		if(Med3_Shield_behaviour.distance4 >25 && Med3_Shield_behaviour.distance4 <40  && Med3_Shield_behaviour.isfiring)
+		if(unit.distance4 >25 && unit.distance4 <40  && unit.isfiring)
 		{
 			speed=225;
 			timer -= Time.deltaTime;
@@ -82,7 +84,7 @@ public class Med3_Shield_Shoot : MonoBehaviour {
 			}
 		}
 		// A distance of exactly 0 matches no band and fires nothing.
-		if(Med3_Shield_behaviour.distance4 > 0 && Med3_Shield_behaviour.distance4 <=25 && Med3_Shield_behaviour.isfiring)
+		if(unit.distance4 > 0 && unit.distance4 <=25 && unit.isfiring)
 		{
 			speed=210;
 			timer -= Time.deltaTime;

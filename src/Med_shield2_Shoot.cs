@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Shooter bound to Med_shield2_bahaviour's static state; bullet speed drops from 275 to 210 as the
-/// player closes.
+/// Shooter bound to the state of its Med_shield2_bahaviour; bullet speed drops from 275 to 210 as
+/// the player closes.
 /// </summary>
 public class Med_shield2_Shoot : MonoBehaviour {
 	
@@ -13,11 +13,13 @@ public class Med_shield2_Shoot : MonoBehaviour {
 	public GameObject point;
 	public float timer;
 	public Transform target;
+	Med_shield2_bahaviour unit;
 	
 	void Start () {
 		// Four seconds pass before the first shot.
 		timer = 4;
 		speed = 105;
+		unit = GetComponentInParent<Med_shield2_bahaviour> ();
 	}
 	
 	
@@ -26,7 +28,7 @@ public class Med_shield2_Shoot : MonoBehaviour {
 	void Update () 
 	{
 		// isfiring is only true within 70, so this 70-85 band never fires in practice.
-		if((Med_shield2_bahaviour.isfiring) && (Med_shield2_bahaviour.distance4 > 70 && Med_shield2_bahaviour.distance4 <= 85))
+		if((unit.isfiring) && (unit.distance4 > 70 && unit.distance4 <= 85))
 		{
 			speed = 275;
 			timer -= Time.deltaTime;
@@ -40,7 +42,7 @@ public class Med_shield2_Shoot : MonoBehaviour {
 			}
 		}
 	
-		if((Med_shield2_bahaviour.distance4 > 60 && Med_shield2_bahaviour.distance4 <= 70) && (Med_shield2_bahaviour.isfiring))
+		if((unit.distance4 > 60 && unit.distance4 <= 70) && (unit.isfiring))
 		{
 			speed= 255;
 			timer -= Time.deltaTime;
@@ -54,7 +56,7 @@ public class Med_shield2_Shoot : MonoBehaviour {
 		}
 	
 		// All bands share the timer, so crossing a band boundary carries over the remaining wait.
-		if((Med_shield2_bahaviour.distance4 >= 40 && Med_shield2_bahaviour.distance4 <=60 ) && (Med_shield2_bahaviour.isfiring))
+		if((unit.distance4 >= 40 && unit.distance4 <=60 ) && (unit.isfiring))
 		{
 			speed= 248;
 			timer -= Time.deltaTime; 
@@ -67,7 +69,7 @@ public class Med_shield2_Shoot : MonoBehaviour {
 			}
 		}
 		
-		if(Med_shield2_bahaviour.distance4 > 25 && Med_shield2_bahaviour.distance4 < 40  && Med_shield2_bahaviour.isfiring)
+		if(unit.distance4 > 25 && unit.distance4 < 40  && unit.isfiring)
 		{
 			speed= 225;
 			timer -= Time.deltaTime;
@@ -80,7 +82,7 @@ public class Med_shield2_Shoot : MonoBehaviour {
 			}
 		}
 		// A distance of exactly 0 falls in no band and stops firing.
-		if(Med_shield2_bahaviour.distance4 > 0 && Med_shield2_bahaviour.distance4 <= 25 && Med_shield2_bahaviour.isfiring)
+		if(unit.distance4 > 0 && unit.distance4 <= 25 && unit.isfiring)
 		{
 			speed= 210;
 			timer -= Time.deltaTime;

@@ -9,17 +9,16 @@ public class Med_shield2_bahaviour : MonoBehaviour {
 	public GameObject point3;
 	public float distance3;
 	/// <summary>
-	/// Shared across instances and read by Med_shield2_Shoot; several of these enemies would
-	/// overwrite each other's values.
+	/// Each enemy's own, read by its Med_shield2_Shoot.
 	/// </summary>
-	public static Animator anim;
-	 public static float distance4;
+	public Animator anim;
+	 public float distance4;
 	public GameObject player;
 	public float distance1;
 	public float distance2;
 	public float firstshoot;
 	
-	public static bool isfiring;
+	public bool isfiring;
 	public float speed;
 	public float runspeed;
 	public int movepoint;

@@ -10,16 +10,16 @@ public class Med_shield_Behaviour : MonoBehaviour {
 	public GameObject point3;
 	public float distance3;
 	/// <summary>
-	/// Static and shared by every instance; the last instance updated sets what shooters read.
+	/// Each instance's own; its shooter reads them.
 	/// </summary>
-	public static Animator anim;
-	 public static float distance4;
+	public Animator anim;
+	 public float distance4;
 	public GameObject player;
 	public float distance1;
 	public float distance2;
 	public float firstshoot;
 	
-	public static bool isfiring;
+	public bool isfiring;
 	public float speed;
 	public float runspeed;
 	public int movepoint;

@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Fires only while Med_shield_Behaviour.isfiring is set, with bullet speed and reload time chosen
-/// by distance4 band; outside 0 to 85 it never fires.
+/// Fires only while its Med_shield_Behaviour's isfiring is set, with bullet speed and reload time
+/// chosen by distance4 band; outside 0 to 85 it never fires.
 /// </summary>
 public class Med_shield_Shoot : MonoBehaviour 
 {
@@ -14,6 +14,7 @@ public class Med_shield_Shoot : MonoBehaviour
 	public GameObject point;
 	public float timer;
 	public Transform target;
+	Med_shield_Behaviour unit;
 
 	void Start () 
 	{
@@ -21,6 +22,7 @@ public class Med_shield_Shoot : MonoBehaviour
 		// change does not reset the delay.
 		timer = 4f;
 		speed = 105f;
+		unit = GetComponentInParent<Med_shield_Behaviour> ();
 	}
 	
 	// Update is called once per frame
@@ -28,7 +30,7 @@ public class Med_shield_Shoot : MonoBehaviour
 	{
 			// Bands share edges: at exactly 60 both the 60-70 and 40-60 checks fail or pass
 			// separately, 40 belongs only to the lower-middle band.
-			if(Med_shield_Behaviour.isfiring && Med_shield_Behaviour.distance4 > 70f && Med_shield_Behaviour.distance4 <= 85f)
+			if(unit.isfiring && unit.distance4 > 70f && unit.distance4 <= 85f)
 			{
 				speed = 275f;
 				// Timer only drains while in a band, so leaving range pauses the reload.
@@ -45,7 +47,7 @@ public class Med_shield_Shoot : MonoBehaviour
 				}
 			}
 
-		if(Med_shield_Behaviour.distance4 > 60f && Med_shield_Behaviour.distance4 <= 70f && Med_shield_Behaviour.isfiring)
+		if(unit.distance4 > 60f && unit.distance4 <= 70f && unit.isfiring)
 		{
 			speed = 255f;
 			timer -= Time.deltaTime;
@@ -59,7 +61,7 @@ public class Med_shield_Shoot : MonoBehaviour
 			}
 		}
 
-		if(Med_shield_Behaviour.distance4 >= 40f && Med_shield_Behaviour.distance4 <= 60f && Med_shield_Behaviour.isfiring)
+		if(unit.distance4 >= 40f && unit.distance4 <= 60f && unit.isfiring)
 		{
 			speed = 248f;
 			timer -= Time.deltaTime;
@@ -73,7 +75,7 @@ public class Med_shield_Shoot : MonoBehaviour
 			}
 		}
 
-		if(Med_shield_Behaviour.distance4 > 25f && Med_shield_Behaviour.distance4 < 40f && Med_shield_Behaviour.isfiring)
+		if(unit.distance4 > 25f && unit.distance4 < 40f && unit.isfiring)
 		{
 			speed = 225f;
 			timer -= Time.deltaTime;
@@ -88,7 +90,7 @@ public class Med_shield_Shoot : MonoBehaviour
 		}
 
 		// distance4 of zero or less never fires.
-		if(Med_shield_Behaviour.distance4 > 0 && Med_shield_Behaviour.distance4 <= 25f && Med_shield_Behaviour.isfiring)
+		if(unit.distance4 > 0 && unit.distance4 <= 25f && unit.isfiring)
 		{
 			speed = 210f;
 			timer -= Time.deltaTime;

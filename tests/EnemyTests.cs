@@ -9,9 +9,10 @@ public class EnemyTests : Host
 		return Engine.Objects.Where(o => o.name == "Bullet(Clone)").ToArray();
 	}
 
-	static object Static(string type, string field)
+	static bool Firing(GameObject unit, string type)
 	{
-		return typeof(Health).Assembly.GetType(type).GetField(field).GetValue(null);
+		Component c = unit.GetComponents<Component>().Single(k => k.GetType().Name == type);
+		return (bool)c.GetType().GetField("isfiring").GetValue(c);
 	}
 
 	static void Near(Vector3 expected, Vector3 actual, int digits)
@@ -40,15 +41,26 @@ public class EnemyTests : Host
 		Assert.True(soldier.transform.position.z > 0);
 
 		Program.Execute("move Player 0 20");
+		Vector3 from = soldier.transform.position;
+		Wait(0.9f);
+		Assert.Empty(Bullets());
+		Assert.Equal(120, Health.currentHealth);
 		Wait(0.2f);
-		Assert.True(Health.currentHealth < 120);
+		Assert.Equal(119, Health.currentHealth);
 		Vector3 toPlayer = GameObject.Find("Player").transform.position - soldier.transform.position;
-		Near(Unit(toPlayer) * 30, Bullets().Last().GetComponent<Rigidbody>().velocity, 2);
+		Near(Unit(toPlayer) * 30, Assert.Single(Bullets()).GetComponent<Rigidbody>().velocity, 2);
+		Assert.Equal(1.65f, Vector3.Distance(from, soldier.transform.position), 2);
+		Wait(1);
+		Assert.Equal(2, Bullets().Length);
+		Assert.Equal(118, Health.currentHealth);
 
 		score score = Find<score>("Score");
+		Program.Execute("move Player 0 -100");
 		Program.Execute("hit Soldier Rocket");
 		Program.Execute("hit Soldier Rocket");
+		Vector3 dead = soldier.transform.position;
 		Wait(0.8f);
+		Near(dead, soldier.transform.position, 3);
 		Assert.True(soldier != null);
 		Wait(0.4f);
 		Assert.True(soldier == null);
@@ -78,10 +90,10 @@ public class EnemyTests : Host
 	}
 
 	[Theory]
-	[InlineData("Level3EnemyBehaviour", "Level3EnemyHealth", "Run")]
-	[InlineData("Level5enemyBehaviour", "Level3EnemyHealth", "Charge_Hit")]
-	[InlineData("Level5LastEnemyBehav", "Level5enemyHealth", "Walk")]
-	public void MeleeRobotRunsAtThePlayerAndStrikes(string behaviour, string health, string run)
+	[InlineData("Level3EnemyBehaviour", "Level3EnemyHealth", "Run", "Death_3")]
+	[InlineData("Level5enemyBehaviour", "Level3EnemyHealth", "Charge_Hit", "Death_1")]
+	[InlineData("Level5LastEnemyBehav", "Level5enemyHealth", "Walk", "Death")]
+	public void MeleeRobotRunsAtThePlayerStrikesOnceASecondAndStopsWhenDead(string behaviour, string health, string run, string death)
 	{
 		Load(1);
 		GameObject robot = Scenes.Spawn("Robot", "Enemy", 0, 20, behaviour, health);
@@ -91,9 +103,20 @@ public class EnemyTests : Host
 		Assert.Equal(120, Health.currentHealth);
 
 		Program.Execute("move Robot 0 4");
-		Wait(0.1f);
+		Wait(0.9f);
 		Assert.True(robot.GetComponent<Animation>().IsPlaying("Attack_1"));
-		Assert.True(Health.currentHealth < 120);
+		Assert.Equal(120, Health.currentHealth);
+		Wait(0.2f);
+		Assert.Equal(119, Health.currentHealth);
+
+		Program.Execute("move Robot 0 20");
+		for (int hit = 1; hit <= 12; hit++)
+		{
+			Program.Execute("hit Robot Bullet");
+		}
+		Wait(0.5f);
+		Near(new Vector3(0, 0, 20), robot.transform.position, 3);
+		Assert.True(robot.GetComponent<Animation>().IsPlaying(death));
 	}
 
 	[Theory]
@@ -141,18 +164,18 @@ public class EnemyTests : Host
 
 	[Theory]
 	[InlineData("LT_JET", "LT_JETShoot", "Legs_LtPlayer", 1f, 100)]
-	[InlineData("Legs_LT", "Legs_LTShoot", "Legs_Heavy_lvl1 (2)", 1f, 0)]
-	[InlineData("Legs_LTMed", "Legs_LTMedShoot", "Med_Shield_Upgrade", 1f, 0)]
-	[InlineData("Legs_Med", "Legs_MedShoot", "Team (1)", 1f, 0)]
-	[InlineData("Legs_Lt10", "Legs_10Shoot", "Lt_Jet (1)", 1f, 0)]
-	[InlineData("Legs2_letMed_behaviour", "Legs2_letMed_Shoot", "Med_Shield_Upgrade (2)", 1.1f, 0)]
+	[InlineData("Legs_LT", "Legs_LTShoot", "Legs_Heavy_lvl1 (2)", 1f, 100)]
+	[InlineData("Legs_LTMed", "Legs_LTMedShoot", "Med_Shield_Upgrade", 1f, 100)]
+	[InlineData("Legs_Med", "Legs_MedShoot", "Team (1)", 1f, 100)]
+	[InlineData("Legs_Lt10", "Legs_10Shoot", "Lt_Jet (1)", 1f, 100)]
+	[InlineData("Legs2_letMed_behaviour", "Legs2_letMed_Shoot", "Med_Shield_Upgrade (2)", 1.1f, 100)]
 	[InlineData("Lt2_jet_behaviour", "Lt2_jet_Shoot", "Legs_Lt", 1.1f, 100)]
 	[InlineData("Med_shield_Behaviour", "Med_shield_Shoot", "Legs_LtMed", 1.1f, 100)]
 	[InlineData("Med_shield2_bahaviour", "Med_shield2_Shoot", "Legs_Heavy_lvl3", 1.1f, 100)]
 	[InlineData("Med3_Shield_behaviour", "Med3_Shield_Shoot", "Legs_LtMed (1)", 1.1f, 100)]
-	[InlineData("Level3Robot4", "Level3Robot4Shoot", "Legs_Heavy_lvl1 (1)", 1f, 0)]
-	[InlineData("LeveltwoEnemy3", "LeveltwoEnemy3Shoot", "Med_Shield_Upgrade (1)", 1f, 0)]
-	[InlineData("Level17", "Level17Shoot", "Lt_Jet", 1.1f, 0)]
+	[InlineData("Level3Robot4", "Level3Robot4Shoot", "Legs_Heavy_lvl1 (1)", 1f, 100)]
+	[InlineData("LeveltwoEnemy3", "LeveltwoEnemy3Shoot", "Med_Shield_Upgrade (1)", 1f, 100)]
+	[InlineData("Level17", "Level17Shoot", "Lt_Jet", 1.1f, 100)]
 	[InlineData("Level18", "Level18Shoot", "Team", 1f, 0)]
 	public void RangedUnitPatrolsThenStopsFacesFiresAndDies(string behaviour, string shoot, string target, float refire, int points)
 	{
@@ -160,17 +183,21 @@ public class EnemyTests : Host
 		Program.Execute("move Player 500 500");
 		GameObject unit = Scenes.Spawn("Unit", "Team", 0, 0, behaviour, shoot);
 		GameObject aim = Scenes.Spawn(target, "Untagged", 0, 100);
+		// A second unit of the kind, far from the target, goes on patrolling on its own.
+		GameObject far = Scenes.Spawn("Far", "Team", -300, 0, behaviour, shoot);
 		Wait(1);
 		Animator anim = unit.GetComponent<Animator>();
 		Assert.True(anim.GetBool("IsWalking"));
 		Near(new Vector3(3, 0, 0), unit.transform.position, 2);
-		Assert.False((bool)Static(behaviour, "isfiring"));
+		Assert.False(Firing(unit, behaviour));
 
 		Vector3 stop = unit.transform.position;
 		aim.transform.position = stop + new Vector3(30, 0, 40);
 		Wait(3.9f);
 		Assert.True(anim.GetBool("Isidle"));
-		Assert.True((bool)Static(behaviour, "isfiring"));
+		Assert.True(Firing(unit, behaviour));
+		Assert.True(far.GetComponent<Animator>().GetBool("IsWalking"));
+		Assert.False(Firing(far, behaviour));
 		Near(stop, unit.transform.position, 4);
 		Near(new Vector3(0.6f, 0, 0.8f), unit.transform.forward, 3);
 		Assert.Empty(Bullets());
@@ -184,10 +211,12 @@ public class EnemyTests : Host
 		Program.Execute("set Unit " + behaviour + " firstshoot 1");
 		Engine.Frame(Program.Step);
 		Assert.True(anim.GetBool("Isdead"));
+		Assert.False(far.GetComponent<Animator>().GetBool("Isdead"));
 		Wait(1.3f);
 		Assert.True(unit != null);
 		Wait(0.3f);
 		Assert.True(unit == null);
+		Assert.True(far != null);
 		Assert.Equal(points, Find<score>("Score").GameScore);
 		Assert.Equal(points / 100, Find<score>("Score").count);
 	}
@@ -205,10 +234,30 @@ public class EnemyTests : Host
 		GameObject named = Scenes.Spawn(target, "Untagged", 0, 100);
 		Program.Execute("move " + fallback + " 0 -50");
 		Wait(0.1f);
-		Assert.False((bool)Static(behaviour, "isfiring"));
+		GameObject unit = GameObject.Find("Unit");
+		Assert.False(Firing(unit, behaviour));
 		Object.Destroy(named);
 		Wait(0.1f);
-		Assert.True((bool)Static(behaviour, "isfiring"));
+		Assert.True(Firing(unit, behaviour));
+	}
+
+	// With no named target and nothing tagged Enemy, these units patrol on.
+	[Theory]
+	[InlineData("Legs_LT")]
+	[InlineData("Legs_LTMed")]
+	[InlineData("Legs_Med")]
+	[InlineData("Legs2_letMed_behaviour")]
+	[InlineData("Level3Robot4")]
+	[InlineData("LeveltwoEnemy3")]
+	[InlineData("Level17")]
+	[InlineData("Level18")]
+	public void RangedUnitWithNoTargetLeftPatrols(string behaviour)
+	{
+		Load(1);
+		GameObject unit = Scenes.Spawn("Unit", "Team", 0, 0, behaviour);
+		Wait(1);
+		Assert.False(Firing(unit, behaviour));
+		Near(new Vector3(3, 0, 0), unit.transform.position, 2);
 	}
 
 	[Theory]

@@ -160,6 +160,12 @@ namespace UnityEngine
 			return gameObject.GetComponent<T>();
 		}
 
+		// Transforms have no parents here, so the search ends at this object.
+		public T GetComponentInParent<T>()
+		{
+			return gameObject.GetComponent<T>();
+		}
+
 		internal Component CopyFor(GameObject owner)
 		{
 			Component copy = (Component)MemberwiseClone();
