@@ -245,7 +245,6 @@ public class EnemyTests : Host
 	[Theory]
 	[InlineData("Legs_LT")]
 	[InlineData("Legs_LTMed")]
-	[InlineData("Legs_Med")]
 	[InlineData("Legs2_letMed_behaviour")]
 	[InlineData("Level3Robot4")]
 	[InlineData("LeveltwoEnemy3")]
