@@ -230,11 +230,10 @@ public class EnemyTests : Host
 		Load(1);
 		Program.Execute("move Player 500 500");
 		Scenes.Spawn("Decoy", "Enemy", 500, 500);
-		Scenes.Spawn("Unit", "Team", 0, 0, behaviour);
+		GameObject unit = Scenes.Spawn("Unit", "Team", 0, 0, behaviour);
 		GameObject named = Scenes.Spawn(target, "Untagged", 0, 100);
 		Program.Execute("move " + fallback + " 0 -50");
 		Wait(0.1f);
-		GameObject unit = GameObject.Find("Unit");
 		Assert.False(Firing(unit, behaviour));
 		Object.Destroy(named);
 		Wait(0.1f);
