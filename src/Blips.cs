@@ -30,16 +30,16 @@ public class Blips : MonoBehaviour {
         }
 
         // Map-local offset from the map's own target, already zoomed.
-        Vector2 localPoint = (Vector2)map.transformPosition(target.position);
+        Vector2 localPoint = map.transformPosition(target.position);
         
         // Clamping runs after the conversion, so off-map objects stick to the frame edge.
         if(keepinBounds)
-            localPoint = (Vector2)map.movementInside((Vector2)localPoint);
+            localPoint = map.movementInside(localPoint);
 
         if(lockRotation == false)
-            myrecttransform.localEulerAngles = (Vector3)map.transformRotation(target.eulerAngles);
+            myrecttransform.localEulerAngles = map.transformRotation(target.eulerAngles);
 
-        myrecttransform.localPosition = (Vector3)localPoint;
+        myrecttransform.localPosition = localPoint;
 
     }
 }

@@ -66,7 +66,7 @@ public class Level3EnemyHealth : MonoBehaviour {
 
 		Debug.Log ("Dead!");
 		// Bar width equals health, so it drops to 0 width.
-		this.healthBar.sizeDelta = new Vector2 ((float)this.currentHealth, this.healthBar.sizeDelta.y);
+		this.healthBar.sizeDelta = new Vector2 (this.currentHealth, this.healthBar.sizeDelta.y);
 	}
 
 	private void Start ()
