@@ -146,11 +146,8 @@ public class Legs_LTMed : MonoBehaviour {
 			// this branch repeats.
 			if (togglegamescore) {
 				Debug.Log ("Score is increased");
-				score scorescript = scorer.GetComponent<score> ();
-				scorescript.GameScore = scorescript.GameScore + 100;
-
-				score countscript = scorer.GetComponent<score> ();
-				countscript.count = countscript.count + 1;
+				scorer.GetComponent<score> ().GameScore += 100;
+				scorer.GetComponent<score> ().count += 1;
 				togglegamescore = false;
 
 			}

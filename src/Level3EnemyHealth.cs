@@ -58,8 +58,8 @@ public class Level3EnemyHealth : MonoBehaviour {
 			if (this.togglegamescore)
 			{
 				Debug.Log ("Score is increased");
-				this.scorer.GetComponent<score> ().GameScore = this.scorer.GetComponent<score> ().GameScore + 100;
-				this.scorer.GetComponent<score> ().count = this.scorer.GetComponent<score> ().count + 1;
+				this.scorer.GetComponent<score> ().GameScore += 100;
+				this.scorer.GetComponent<score> ().count += 1;
 				this.togglegamescore = false;
 			}
 		}

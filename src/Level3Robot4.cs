@@ -139,8 +139,8 @@ public class Level3Robot4 : MonoBehaviour {
 			{
 				Debug.Log ("Score is increased");
 				// Adds 100 to GameScore and one to count for this kill.
-				this.scorer.GetComponent<score> ().GameScore = this.scorer.GetComponent<score> ().GameScore + 100;
-				this.scorer.GetComponent<score> ().count = this.scorer.GetComponent<score> ().count + 1;
+				this.scorer.GetComponent<score> ().GameScore += 100;
+				this.scorer.GetComponent<score> ().count += 1;
 				this.togglegamescore = false;
 			}
 		}

@@ -149,8 +149,8 @@ public class LeveltwoEnemy3 : MonoBehaviour
             if (togglegamescore == true)
             {
                 Debug.Log("Score is increased");
-                scorer.GetComponent<score>().GameScore = scorer.GetComponent<score>().GameScore + 100;
-                scorer.GetComponent<score>().count = scorer.GetComponent<score>().count + 1;
+                scorer.GetComponent<score>().GameScore += 100;
+                scorer.GetComponent<score>().count += 1;
                 togglegamescore = false;
             }
         }

@@ -101,11 +101,11 @@ public class MainManu1 : MonoBehaviour {
 		if(isEscapeClicked==true)
 		{
 			GUI.Box(EscapeR,string.Empty,EscapeBGText);
-			if(GUI.Button(yesR,string.Empty+" Yes ",YesStyel))
+			if(GUI.Button(yesR," Yes ",YesStyel))
 			{
 				Application.Quit();
 			}
-			if(GUI.Button(noR,string.Empty+" No ",noStyle))
+			if(GUI.Button(noR," No ",noStyle))
 			{
 				// Reloading the scene clears isEscapeClicked through Start.
 				Application.LoadLevel(Application.loadedLevel);
@@ -115,7 +115,7 @@ public class MainManu1 : MonoBehaviour {
 		{
 			GUI.Box(titleR,string.Empty,titleText);	
 			//play button
-			if(GUI.Button(playR,string.Empty+" Play ",playStyle))
+			if(GUI.Button(playR," Play ",playStyle))
 			{
 				mainss = true;
 			}
@@ -133,19 +133,19 @@ public class MainManu1 : MonoBehaviour {
 			
 			if(mainss == false)
 			{
-				 if(GUI.Button(rateR,string.Empty+" Rate ",rateStyle))
+				 if(GUI.Button(rateR," Rate ",rateStyle))
 			    {
 			    }
 					
 				
-				if(GUI.Button(quitR,string.Empty+" Exit ",quitbutton))
+				if(GUI.Button(quitR," Exit ",quitbutton))
 				{
 					// Shows the yes/no panel on the next GUI pass.
 					isEscapeClicked=true;
 				 Application.OpenURL("");
 				}
 			
-			if(GUI.Button(moreR,string.Empty+" More ",moreStyle))
+			if(GUI.Button(moreR," More ",moreStyle))
 				{
 			    Application.OpenURL("");
 				}
