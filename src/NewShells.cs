@@ -7,39 +7,39 @@ public class NewShells : MonoBehaviour
     /// <summary>
     /// Frame step counter: frames one to four move the casing, the fifth schedules removal.
     /// </summary>
-    private int one3;
+    private int step;
     // Use this for initialization
 
     void Start()
     {
-        one3 = 1;
+        step = 1;
     }
 
     // Update is called once per frame
     void Update()
     {
-        if (one3 == 1)
+        if (step == 1)
         {
-            one3 = 2;
+            step = 2;
             // Scaled by deltaTime, so each frame moves distance proportional to frame length.
             transform.Translate(0, 4.35f * Time.deltaTime, 0);
         }
-        else if (one3 == 2)
+        else if (step == 2)
         {
-            one3 = 3;
+            step = 3;
             transform.Translate(7.35f * Time.deltaTime, 5.75f * Time.deltaTime, 0);
         }
-        else if (one3 == 3)
+        else if (step == 3)
         {
-            one3 = 4;
+            step = 4;
             transform.Translate(9.8f * Time.deltaTime, 7.8f * Time.deltaTime, 0);
         }
-        else if (one3 == 4)
+        else if (step == 4)
         {
-            one3 = 5;
+            step = 5;
             transform.Translate(12.2f * Time.deltaTime, 9.6f * Time.deltaTime, 0);
         }
-        else if (one3 == 5)
+        else if (step == 5)
         {
             // Step stays at 5, so this Destroy is requested again every frame until three seconds
             // pass.
