@@ -26,7 +26,7 @@ public class Health : MonoBehaviour
         anim = gameObject.GetComponent<Animator>();
         once = 0;
         // Statics outlive scene reloads, so Start resets them.
-        currentHealth = 120;
+        currentHealth = maxHealth;
         tomer = 3;
         PlayerDead = false;
     }

@@ -5,7 +5,7 @@ using UnityEngine;
 /// </summary>
 public class Level3EnemyHealth : MonoBehaviour {
 
-	public int currentHealth = 100;
+	public int currentHealth = maxHealth;
 
 	public const int maxHealth = 100;
 
